@@ -194,11 +194,11 @@ namespace mandel
             // The folder of the executable, taken from the first command-line argument. The help
             // file is looked up there.
             ProgDir = stringArray[0];
-            ProgDir = ProgDir.Substring(0,ProgDir.LastIndexOf(@"\"));
+            ProgDir = ProgDir.Substring(0,ProgDir.LastIndexOf(Path.DirectorySeparatorChar));
             CommonApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\GARTALIN-Mandelbrot";
             
             /* Toolbars : pack ganz oben*/
-            toolStripMenu.Top = 0;	toolStripMenu.Left = 0;	  
+            toolStripMenu.Top = 0;	toolStripMenu.Left = 0;	toolStrip2.Left = toolStripMenu.Right;	toolStripMenu.PerformLayout();	  
 			/* Comboboxen : mit AnzeigeIndex initialisieren */
 			toolStripComboSchriftPos.SelectedIndex = 0;
 			toolStripComboEffekt.SelectedIndex = 0;		
@@ -217,8 +217,6 @@ namespace mandel
             /* Button sind akzeptiert und enabled */
             AcceptButton = this.mandel;
             
-            /* ersten Lauf machen */
-            mandelbrotToolStripMenuItem_Click(null, null);
 
             
             /* Palette-verzeichnis anlegen, falls noch nicht vorhanden */
@@ -238,7 +236,10 @@ namespace mandel
             /* Hilfedatei */
             HilfeDatei = ProgDir + @"\Hilfe1.htm";
             
-            geaendert = false;
+            /* ersten Lauf machen */
+            mandelbrotToolStripMenuItem_Click(null, null);
+
+            geaendert = false;	UpdateTitel();
             
             ///////////////////// Drucken ////////////////////////
             MyDoc = new Druck.MyPrintClass();
@@ -273,6 +274,12 @@ namespace mandel
 			}
 		}	
 		
+		
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
 		
 		///<summary>
 		///TEIL: Hauptprogramm-Schleife
@@ -1450,7 +1457,7 @@ namespace mandel
                 Templatename = fname;
                 // Folder and ".mzpal" are stripped so the entry can serve directly as the name in
                 // the save box.
-                ComboPaletten.Items.Add(Templatename.Substring(Templatename.LastIndexOf(@"\")+1).Replace(@".mzpal",""));
+                ComboPaletten.Items.Add(Templatename.Substring(Templatename.LastIndexOf(Path.DirectorySeparatorChar)+1).Replace(@".mzpal",""));
                 }
         return true;
 		}
