@@ -121,6 +121,8 @@ namespace Druck
             PrintPreview.Width = 600;
             PrintPreview.Height = 700;
             DialogResult Result = DialogResult.Abort;
+            // Monos Seitenansicht laesst ihren PrintController am Dokument: danach wieder den alten setzen
+            PrintController AlterController = PrintDoc.PrintController;
 
             try
             {
@@ -128,6 +130,7 @@ namespace Druck
 
                 // Zeige Dialog
                 Result = PrintPreview.ShowDialog();
+                PrintDoc.PrintController = AlterController;
              }
             catch (Exception ex)
             {
