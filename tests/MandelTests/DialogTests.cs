@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using NUnit.Framework;
+using mandel;
+
+namespace MandelTests
+{
+	/* J9 Vorlage der Texteinblendung, J14 Hilfe, J15 Info */
+	[TestFixture]
+	public class DialogTests
+	{
+		static string Texte(Form f)
+		{
+			string s = "";
+			foreach (Control c in Hilfen.Controls(f)) s += c.Text + "\n";
+			return s;
+		}
+
+		[Test]
+		public void J9_VorlageBearbeitenSpeichertUndBlendetEin_AbbrechenLaesstAlles()
+		{
+			Form1 form = Hilfen.NeuesFenster();
+			string vorher = File.ReadAllText(form.SignaturDatei);
+			try
+			{
+				Hilfen.Feld<ToolStripComboBox>(form, "toolStripComboSchriftPos").SelectedIndex = 1;
+				Bitmap ohne = new Bitmap(form.Bild);
+				string hilfe = null;
+				Hilfen.Antworte(f => { TextEditDialog te = (TextEditDialog)f; hilfe = te.HilfeText; te.EditText = "XXXXXX [PROG]" + Environment.NewLine + "[MSTB]"; te.DialogResult = DialogResult.OK; });
+				Hilfen.Feld<ToolStripButton>(form, "ToolStripTemplateButton").PerformClick();
+
+				StringAssert.Contains("[JREC]", hilfe);
+				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", File.ReadAllText(form.SignaturDatei));
+				Assert.AreEqual("XXXXXX GARTALIN-Mandelbrot [BR]100", Hilfen.Rufe(form, "GetBeschriftungText", 1));
+				Assert.AreNotEqual(Pixel(ohne), Pixel(form.Bild), "die neue Einblendung steht im Bild");
+
+				Bitmap mit = new Bitmap(form.Bild);
+				Hilfen.Antworte(f => { ((TextEditDialog)f).EditText = "anders"; f.DialogResult = DialogResult.Cancel; });
+				Hilfen.Feld<ToolStripButton>(form, "ToolStripTemplateButton").PerformClick();
+
+				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", File.ReadAllText(form.SignaturDatei));
+				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", form.FoTemplate);
+				Assert.AreEqual(Pixel(mit), Pixel(form.Bild));
+			}
+			finally
+			{
+				File.WriteAllText(form.SignaturDatei, vorher);
+				Hilfen.Schliessen(form);
+			}
+		}
+
+		[Test]
+		public void J14_HilfefensterZeigtDenTextUndOeffnetNachDemSchliessenWieder()
+		{
+			Form1 form = Hilfen.NeuesFenster();
+			try
+			{
+				ToolStripButton knopf = Hilfen.Feld<ToolStripButton>(form, "hilfeToolStripButton");
+				knopf.PerformClick();
+				Hilfe erstes = form.hilfefenster;
+				Assert.IsTrue(erstes.Visible);
+				Assert.AreEqual("Hilfe zu GARTALIN-Mandelbrot", erstes.Text);
+				string text = Texte(erstes);
+				StringAssert.Contains("Berechnung", text);
+				StringAssert.Contains("Abbruchgröße", text);
+				StringAssert.DoesNotContain("<h2>", text);
+				StringAssert.DoesNotContain("&", text);
+
+				erstes.Close();
+				Application.DoEvents();
+				knopf.PerformClick();
+
+				Assert.AreNotSame(erstes, form.hilfefenster);
+				Assert.IsTrue(form.hilfefenster.Visible);
+				StringAssert.Contains("Berechnung", Texte(form.hilfefenster));
+				form.hilfefenster.Close();
+			}
+			finally
+			{
+				Hilfen.Schliessen(form);
+			}
+		}
+
+		[Test]
+		public void J15_InfoZeigtNameVersionUndLizenz()
+		{
+			Form1 form = Hilfen.NeuesFenster();
+			try
+			{
+				string texte = null;
+				Hilfen.Antworte(f => { texte = Texte(f); foreach (Control c in f.Controls) if (c is Button) ((Button)c).PerformClick(); });
+				Hilfen.Feld<ToolStripButton>(form, "toolStripButton2").PerformClick();
+
+				StringAssert.Contains("GARTALIN-Mandelbrot", texte);
+				StringAssert.Contains("111", texte);
+				StringAssert.Contains("Freeware", texte);
+			}
+			finally
+			{
+				Hilfen.Schliessen(form);
+			}
+		}
+
+		/* Pruefsumme der Pixel eines Bildes */
+		public static long Pixel(Bitmap b)
+		{
+			long summe = 0;
+			for (int x = 0; x < b.Width; x += 1)
+				for (int y = 0; y < b.Height; y += 1)
+					summe = summe * 31 + b.GetPixel(x, y).ToArgb();
+			return summe;
+		}
+	}
+}
