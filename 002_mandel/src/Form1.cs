@@ -3418,7 +3418,7 @@ namespace mandel
 			// 
 			// SchnittMPx
 			// 
-			this.SchnittMPx.CheckOnClick = true;
+			this.SchnittMPx.CheckOnClick = false;
 			this.SchnittMPx.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
 			this.SchnittMPx.Image = ((System.Drawing.Image)(resources.GetObject("SchnittMPx.Image")));
 			this.SchnittMPx.ImageTransparentColor = System.Drawing.Color.Magenta;
