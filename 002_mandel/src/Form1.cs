@@ -1912,11 +1912,11 @@ namespace mandel
 			/*Farbpalette neu erstellen*/
 			 InitColors();
 			 FarbPaletteZeichnen();
-			 // Set after the controls because their change events mark the document as changed.
-			 geaendert = false;
-			 UpdateTitel();
 			 /*Neu-berechnen*/
 			 mandelbrotToolStripMenuItem_Click(sender, e);
+			 // Set after the controls and the calculation because their change events mark the document as changed.
+			 geaendert = false;
+			 UpdateTitel();
 			 }
 		
 		}		
