@@ -89,6 +89,24 @@ namespace MandelTests
 		}
 
 		[Test]
+		public void BildbefehlBegrenztStretchUndAlignUndPasstGrosseBilderEin()
+		{
+			MyPrintClass doc = new MyPrintClass();
+			doc.SetMarginsIn_mm(new Margins(10, 10, 10, 15));
+			doc.AddPrintImage(Einfarbig(Color.Red, 100, 50));
+			doc.AddPrintLine("[[[Zeichnung]]]  Nr = 0   Stretch=-2 Align=9");
+			float[] rechts = Spalten(Seiten(doc)[0], Rot);
+			Assert.Greater(rechts[1], 0.9f, "Align 9 wird 3");
+			Assert.AreEqual(100f / 827, rechts[1] - rechts[0], 0.01f, "negativer Stretch wird 1");
+
+			doc.RemoveAllPrintContents();
+			doc.AddPrintImageAndLine(Einfarbig(Color.Red, 4000, 100), 1.0f, 1);
+			float[] breit = Spalten(Seiten(doc)[0], Rot);
+			Assert.AreEqual(40f / 827, breit[0], 0.01f);
+			Assert.AreEqual(787f / 827, breit[1], 0.01f, "zu breite Bilder werden auf die Seite verkleinert");
+		}
+
+		[Test]
 		public void BildzeileMitNummerAusserhalbDerListeDrucktNichts()
 		{
 			MyPrintClass doc = new MyPrintClass();
