@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
 using System.Reflection;
 using NUnit.Framework;
 using Druck;
@@ -126,6 +128,17 @@ namespace MandelTests
 			Form1 form = Hilfen.NeuesFenster();
 			try
 			{
+				// Seitenansicht, dann Drucken mit OK: eine PDF-Datei vom cups-pdf-Drucker
+				Hilfen.Antworte(f => f.Close());
+				Hilfen.Feld<ToolStripButton>(form, "SeitenansichtToolStripButton").PerformClick();
+				string pdfOrdner = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+				int vorher = Directory.Exists(pdfOrdner) ? Directory.GetFiles(pdfOrdner, "*.pdf").Length : 0;
+				Hilfen.Antworte(f => { foreach (Control c in Hilfen.Controls(f)) if (c is Button && c.Text == "OK") ((Button)c).PerformClick(); });
+				Hilfen.Feld<ToolStripButton>(form, "druckenToolStripButton").PerformClick();
+				for (int i = 0; i < 60 && (!Directory.Exists(pdfOrdner) || Directory.GetFiles(pdfOrdner, "*.pdf").Length == vorher); i++)
+					System.Threading.Thread.Sleep(500);
+				Assert.AreEqual(vorher + 1, Directory.GetFiles(pdfOrdner, "*.pdf").Length, "der Drucker schreibt eine PDF-Datei");
+
 				Hilfen.Rufe(form, "FillMyDoc");
 				List<Bitmap> seiten = Seiten(form.MyDoc);
 
