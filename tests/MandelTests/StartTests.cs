@@ -16,7 +16,7 @@ namespace MandelTests
 		{
 			string signatur = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "GARTALIN-Mandelbrot", "Signatur.txt");
 			string vorher = File.Exists(signatur) ? File.ReadAllText(signatur) : null;
-			File.Delete(signatur);
+			if (vorher != null) File.Delete(signatur);
 			bool gemeldet = false;
 			Timer t = Hilfen.Antworte(f => { gemeldet = true; f.DialogResult = DialogResult.OK; });
 			Form1 form = new Form1();
