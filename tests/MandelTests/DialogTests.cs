@@ -34,7 +34,7 @@ namespace MandelTests
 
 				StringAssert.Contains("[JREC]", hilfe);
 				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", File.ReadAllText(form.SignaturDatei));
-				Assert.AreEqual("XXXXXX GARTALIN-Mandelbrot [BR]100", Hilfen.Rufe(form, "GetBeschriftungText", 1));
+				Assert.AreEqual("XXXXXX " + form.Programmname + " [BR]100", Hilfen.Rufe(form, "GetBeschriftungText", 1));
 				Assert.AreNotEqual(Pixel(ohne), Pixel(form.Bild), "die neue Einblendung steht im Bild");
 
 				Bitmap mit = new Bitmap(form.Bild);
@@ -62,7 +62,7 @@ namespace MandelTests
 				knopf.PerformClick();
 				Hilfe erstes = form.hilfefenster;
 				Assert.IsTrue(erstes.Visible);
-				Assert.AreEqual("Hilfe zu GARTALIN-Mandelbrot", erstes.Text);
+				Assert.AreEqual("Hilfe zu " + form.Programmname, erstes.Text);
 				string text = Texte(erstes);
 				StringAssert.Contains("Berechnung", text);
 				StringAssert.Contains("Abbruchgröße", text);
@@ -94,7 +94,7 @@ namespace MandelTests
 				Hilfen.Antworte(f => { texte = Texte(f); foreach (Control c in f.Controls) if (c is Button) ((Button)c).PerformClick(); });
 				Hilfen.Feld<ToolStripButton>(form, "toolStripButton2").PerformClick();
 
-				StringAssert.Contains("GARTALIN-Mandelbrot", texte);
+				StringAssert.Contains(form.Programmname, texte);
 				StringAssert.Contains("111", texte);
 				StringAssert.Contains("Freeware", texte);
 			}

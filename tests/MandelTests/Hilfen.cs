@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using mandel;
@@ -15,11 +14,9 @@ namespace MandelTests
 		/* ein gezeigtes Hauptfenster; die Meldung einer fehlenden Signatur.txt wird bestaetigt */
 		public static Form1 NeuesFenster()
 		{
-			string signatur = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "GARTALIN-Mandelbrot", "Signatur.txt");
-			Timer t = null;
-			if (!File.Exists(signatur)) t = Antworte(f => f.DialogResult = DialogResult.OK);
+			Timer t = Antworte(f => f.DialogResult = DialogResult.OK);
 			Form1 form = new Form1();
-			if (t != null) t.Dispose();
+			t.Dispose();
 			form.Show();
 			Application.DoEvents();
 			return form;

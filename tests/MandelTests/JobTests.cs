@@ -157,7 +157,7 @@ namespace MandelTests
 		[Test]
 		public void J8_PalettenbibliothekSpeichertLaedtUndLoescht()
 		{
-			string datei = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "GARTALIN-Mandelbrot", "Meine_Palette_v2.mzpal");
+			string datei = Path.Combine(form.CommonApplicationData, "Meine_Palette_v2.mzpal");
 			ComboBox liste = F<ComboBox>("ComboPaletten");
 			try
 			{
@@ -297,7 +297,7 @@ namespace MandelTests
 			Hilfen.Antworte(f => { foreach (Control c in f.Controls) if (c.Text == "No") ((Button)c).PerformClick(); });
 			F<ToolStripButton>("neuToolStripButton").PerformClick();
 			Assert.AreEqual("0", F<TextBox>("XM").Text);
-			Assert.AreEqual("GARTALIN-Mandelbrot Freeware :: Neu", form.Text);
+			Assert.AreEqual(form.Programmname + " Freeware :: Neu", form.Text);
 		}
 
 		[Test]

@@ -120,9 +120,9 @@ namespace MandelTests
 			try
 			{
 				form.FoTemplate = "[REC]|[IMC]|[MSTB]|[SCHL]|[ABBR]|[PROG]|[JREC]|[JIMC]";
-				Assert.AreEqual("0|0|100|50|4|GARTALIN-Mandelbrot||", Hilfen.Rufe(form, "GetBeschriftungText", 1));
+				Assert.AreEqual("0|0|100|50|4|" + form.Programmname + "||", Hilfen.Rufe(form, "GetBeschriftungText", 1));
 				julia.Checked = true;
-				Assert.AreEqual("0|0|100|50|4|GARTALIN-Mandelbrot|-0,8|0", Hilfen.Rufe(form, "GetBeschriftungText", 1));
+				Assert.AreEqual("0|0|100|50|4|" + form.Programmname + "|-0,8|0", Hilfen.Rufe(form, "GetBeschriftungText", 1));
 			}
 			finally
 			{

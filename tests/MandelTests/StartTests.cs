@@ -14,7 +14,9 @@ namespace MandelTests
 		[Test]
 		public void J1_ErsterStartLegtSignaturAnUndZeigtDasErsteBild()
 		{
-			string signatur = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "GARTALIN-Mandelbrot", "Signatur.txt");
+			Form1 erstes = Hilfen.NeuesFenster();
+			string signatur = erstes.SignaturDatei;
+			Hilfen.Schliessen(erstes);
 			string vorher = File.Exists(signatur) ? File.ReadAllText(signatur) : null;
 			if (vorher != null) File.Delete(signatur);
 			bool gemeldet = false;
@@ -26,7 +28,7 @@ namespace MandelTests
 			{
 				Assert.IsTrue(gemeldet, "keine Meldung zur neuen Signatur.txt");
 				StringAssert.Contains("[REC]", File.ReadAllText(signatur));
-				Assert.AreEqual("GARTALIN-Mandelbrot Freeware :: Neu", form.Text);
+				Assert.AreEqual(form.Programmname + " Freeware :: Neu", form.Text);
 				Assert.AreEqual(450, form.aBild.GetLength(0));
 				Assert.AreEqual(300, form.aBild.GetLength(1));
 				Assert.AreEqual(-1, form.aBild[225, 150], "die Bildmitte 0 gehoert zur Menge");
