@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
-using System.Reflection;
 using NUnit.Framework;
 using Druck;
 using mandel;
