@@ -943,7 +943,8 @@ namespace mandel
 		if(str.Length == 0) {str="0.0";}
 		
 		
-		wert = Convert.ToDouble(str);
+		// A lone sign or exponent letter cannot be parsed and also counts as 0.
+		if (!Double.TryParse(str, out wert)) { wert = 0; }
 		if (wert < min) { wert = min; }
 		if (wert > max) { wert = max; }
 		str = String.Format("{0,0}", wert);
@@ -977,7 +978,10 @@ namespace mandel
 		// Empty input becomes the minimum, not 0.
 		if(str.Length == 0) {str = Convert.ToString(min);}
 		
-		wert = Convert.ToInt32(str);
+		// Parsed as double so too long numbers are clamped below. A lone sign counts as 0.
+		double zahl;
+		if (!Double.TryParse(str, out zahl)) { zahl = 0; }
+		wert = (int)Math.Max(min, Math.Min(max, zahl));
 		if (wert < min) { wert = min; }
 		if (wert > max) { wert = max; }
 		str = String.Format("{0}", wert);

@@ -69,6 +69,13 @@ namespace MandelTests
 				// Bildmitte -0,5+0,25i liegt in der Hauptkardioide, die linke Kante -2 nicht
 				Assert.AreEqual(-1, form.aBild[300, 60]);
 				Assert.GreaterOrEqual(form.aBild[0, 60], 0);
+
+				// ein Vorzeichen allein gilt als 0, eine zu lange Zahl wird begrenzt
+				Hilfen.Feld<TextBox>(form, "YM").Text = "-";
+				Hilfen.Feld<ToolStripTextBox>(form, "yHeight").Text = "99999999999";
+				Hilfen.Feld<Button>(form, "mandel").PerformClick();
+				Assert.AreEqual("0", Hilfen.Feld<TextBox>(form, "YM").Text);
+				Assert.AreEqual("600", Hilfen.Feld<ToolStripTextBox>(form, "yHeight").Text);
 			}
 			finally
 			{
