@@ -1538,6 +1538,9 @@ namespace mandel
 			/* extract Palettenfarben */
         	if (0==s.IndexOf("PalColor"))
 				{
+					// The colour is read first, so a bad first line keeps the old palette.
+					loadcol = extractvalue(s,"PalColor","#");
+					Color newColor = GetColorFromString(loadcol);
 					// The first colour line replaces the current palette with a single empty slot.
 					// Files without colour lines keep the old palette.
 					if( i ==0) /*solange abbrechen, bis andere Farben als Palettenfarben übernommen werden sollen*/
@@ -1547,8 +1550,6 @@ namespace mandel
 						/*neu erstellen*/
 						aCol = new Color[1];
 					  }
-				loadcol = extractvalue(s,"PalColor","#");
-				Color newColor = GetColorFromString(loadcol);
 				// Each colour is inserted before the trailing slot, which then receives a copy of
 				// the first colour. Example: c0 gives [c0, c0], then c1 gives [c0, c1, c0].
 				AddPaletteColor(i,newColor);
@@ -1564,6 +1565,8 @@ namespace mandel
       	catch (Exception ex)
 	     {  
         	e=ex;
+        	// A bad line ends the loop before Close, so the file is released here.
+        	if(infile != null) {infile.Close();}
 	        if(ex is FileNotFoundException)
 	        {
 	        	MessageBox.Show("Datei "+name+ " nicht gefunden");
@@ -2225,8 +2228,10 @@ namespace mandel
 			/* extract Palettenfarben */
         	if (0==s.IndexOf("PalColor"))
 				{
-					// The palette is rebuilt as in PaletteLaden: reset on the first colour line,
-					// and the wrap copy is refreshed after each insertion.
+					// The palette is rebuilt as in PaletteLaden: colour read first, reset on the
+					// first colour line, and the wrap copy is refreshed after each insertion.
+					loadcol = extractvalue(s,"PalColor","#");
+					Color newColor = GetColorFromString(loadcol);
 					if( i ==0) /*solange abbrechen, bis andere Farben als Palettenfarben übernommen werden sollen*/
 					  {
 						/*vorher löschen*/
@@ -2234,8 +2239,6 @@ namespace mandel
 						/*neu erstellen*/
 						aCol = new Color[1];
 					  }
-				loadcol = extractvalue(s,"PalColor","#");
-				Color newColor = GetColorFromString(loadcol);
 				AddPaletteColor((short)i,newColor);
 				i++;
 				/*Color_Stop 0 nach Farb_Array-Ende kopieren*/
@@ -2267,6 +2270,8 @@ namespace mandel
       	catch (Exception ex)
 	     {  
         	e=ex;
+        	// A bad line ends the loop before Close, so the file is released here.
+        	if(infile != null) {infile.Close();}
 	        if(ex is FileNotFoundException)
 	        {
 	        	MessageBox.Show("Datei "+name+ " nicht gefunden");

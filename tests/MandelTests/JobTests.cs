@@ -276,6 +276,7 @@ namespace MandelTests
 				File.WriteAllText(datei, File.ReadAllText(datei).Replace("LOOP=120", "LOOP=5"));
 				Hilfen.Antworte(f => f.DialogResult = DialogResult.OK);
 				Assert.IsFalse((bool)Hilfen.Rufe(zweites, "DatenLaden", datei), "LOOP 5 liegt unter 20");
+				File.WriteAllText(datei, "");
 			}
 			finally
 			{

@@ -104,6 +104,13 @@ namespace MandelTests
 				File.WriteAllText(datei, "#Palette\n");
 				Assert.IsTrue((bool)Hilfen.Rufe(form, "PaletteLaden", datei));
 				Assert.AreEqual(palette, form.aCol);
+
+				// eine kaputte Farbzeile wird gemeldet, laesst die Palette und gibt die Datei wieder frei
+				File.WriteAllText(datei, "PalColor=1/2#\n");
+				Hilfen.Antworte(f => f.DialogResult = DialogResult.OK);
+				Assert.IsFalse((bool)Hilfen.Rufe(form, "PaletteLaden", datei));
+				Assert.AreEqual(palette, form.aCol);
+				File.WriteAllText(datei, "#Palette\n");
 			}
 			finally
 			{
