@@ -1739,7 +1739,8 @@ namespace mandel
 		// Releases outside the picture box cancel the action.
 		if(mk2.X < 0 || mk2.X > pictureBox1.Width || mk2.Y < 0 || mk2.Y > pictureBox1.Height)  return;
 		// No movement counts as a click: zoom around the clicked point, which becomes the new
-		// centre.
+		// centre. The shift is multiplied by the factor because Ausschnitt divides it by the
+		// already-changed scale.
 		if(mk1.X == mk2.X && mk1.Y == mk2.Y)
 		   {
 		   /*normales Zoomen oder Herauszoomen*/
@@ -1748,12 +1749,12 @@ namespace mandel
 		   /* linke Maustaste/ Hineinzoomen*/
 		   if(e.Button == MouseButtons.Left) 
 		      {
-		      Ausschnitt(1.5, dx, dy);
+		      Ausschnitt(1.5, 1.5*dx, 1.5*dy);
 		      }
 		   /* rechte Maustaste/ grösserer Ausschnitt*/
 		   if(e.Button == MouseButtons.Right) 
 		      {
-		      Ausschnitt(2/3.0, dx, dy);
+		      Ausschnitt(2/3.0, 2/3.0*dx, 2/3.0*dy);
 		      }
 		   }
 		else
@@ -1851,9 +1852,12 @@ namespace mandel
 		y2 = (short)Math.Max( mk1.Y, mk2.Y);
 		myPen = new Pen(System.Drawing.Color.White);
 		myPen.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
+		// The image is repainted first, so the old rectangle goes and the new one stays visible.
+		pictureBox1.Refresh();
 		g.DrawRectangle(myPen, x1,y1,x2-x1,y2-y1);
-		pictureBox1.Invalidate();
+		myPen.Dispose();
 		}
+		g.Dispose();
 		}
 		
 		/// <summary>

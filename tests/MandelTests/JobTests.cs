@@ -82,11 +82,11 @@ namespace MandelTests
 			Hilfen.Rufe(pb, "OnMouseEnter", EventArgs.Empty);
 			StringAssert.Contains("Bereichszoom", F<ToolStripStatusLabel>("toolStripStatusLabel1").Text);
 
-			// Linksklick bei drei Vierteln der Breite: Zoom 1,5 um diesen Punkt
+			// Linksklick bei drei Vierteln der Breite: Zoom 1,5, der Punkt wird die Mitte
 			Maus("OnMouseDown", MouseButtons.Left, b * 3 / 4, h / 2);
 			Maus("OnMouseUp", MouseButtons.Left, b * 3 / 4, h / 2);
 			Assert.AreEqual(150, form.scale, 1e-9);
-			Assert.AreEqual(((b * 3 / 4) / (double)b - 0.5) * b / 150.0 * 450 / b, form.xm, 1e-9);
+			Assert.AreEqual(((b * 3 / 4) / (double)b - 0.5) * 450 / 100.0, form.xm, 1e-9);
 
 			// Ziehen unter 15 Pixel aendert nichts
 			Maus("OnMouseDown", MouseButtons.Left, 10, 10);
@@ -104,10 +104,26 @@ namespace MandelTests
 			// Links ziehen: das Rechteck fuellt die Ansicht
 			xm = form.xm;
 			Maus("OnMouseDown", MouseButtons.Left, b / 4, h / 4);
+			Maus("OnMouseMove", MouseButtons.Left, b / 2, h / 2);
+			Application.DoEvents();
+			Assert.Greater(RechteckPunkte(pb, b / 4, b / 2, h / 4), 10, "das gestrichelte Rechteck steht auf dem Bild");
 			Maus("OnMouseUp", MouseButtons.Left, b / 2, h / 2);
 			double s = Math.Min(b / (double)(b / 2 - b / 4), h / (double)(h / 2 - h / 4));
 			Assert.AreEqual(150 * s, form.scale, 1e-6);
 			Assert.AreEqual(xm + s * ((b / 2 + b / 4) / 2.0 / b - 0.5) * 450 / (150 * s), form.xm, 1e-9);
+		}
+
+		/* weisse Punkte der Oberkante y von x1 bis x2 auf dem Bildschirm, wo das Bild selbst nicht weiss ist */
+		int RechteckPunkte(PictureBox pb, int x1, int x2, int y)
+		{
+			int n = 0;
+			using (Bitmap schirm = new Bitmap(pb.Width, pb.Height))
+			{
+				using (Graphics g = Graphics.FromImage(schirm)) g.CopyFromScreen(pb.PointToScreen(Point.Empty), Point.Empty, schirm.Size);
+				for (int x = x1; x <= x2; x++)
+					if (schirm.GetPixel(x, y).ToArgb() == Color.White.ToArgb() && form.Bild.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) n++;
+			}
+			return n;
 		}
 
 		[Test]
