@@ -527,6 +527,7 @@ namespace mandel
 		  {
 			// Profile of the middle row: the height of each line is that point's iteration count.
 			gh = Graphics.FromImage(pictureBox1.Image);
+			Pen stift = new Pen(FoVGCol);
 			me = 1;
 			for (x = 0; x < (int)maxSpalten-2; x = x + 1) 
 	    	  {
@@ -549,15 +550,17 @@ namespace mandel
 					if (colr < 0) {colr = 0;}
 					// A vertical bar is drawn on two of every three columns. The connecting line
 					// below is drawn for every column.
-					if (x%3 != 0 ){gh.DrawLine(new Pen(mcol),(int)(x),(int)(maxZeilen/2-colr),(int)(x),(int)(maxZeilen/2));}
+					if (x%3 != 0 ){gh.DrawLine(stift,(int)(x),(int)(maxZeilen/2-colr),(int)(x),(int)(maxZeilen/2));}
 
 					mcol = FoVGCol;
 					ukolr = (int)(aBild[x+1, y]*acol);
 					if (ukolr < 0) {ukolr = 0;}
-					gh.DrawLine(new Pen(mcol),(int)(x),(int)(maxZeilen/2-colr),(int)(x+1),(int)(maxZeilen/2-ukolr));
+					gh.DrawLine(stift,(int)(x),(int)(maxZeilen/2-colr),(int)(x+1),(int)(maxZeilen/2-ukolr));
 					}
 				}
-			gh.DrawLine(new Pen(FoVGCol),(int)(0),(int)(maxZeilen/2),(int)(maxSpalten),(int)(maxZeilen/2));
+			gh.DrawLine(stift,(int)(0),(int)(maxZeilen/2),(int)(maxSpalten),(int)(maxZeilen/2));
+			stift.Dispose();
+			gh.Dispose();
 
 						
 		  }/* x-Arm */
@@ -626,7 +629,7 @@ namespace mandel
 		  {
 		  // The band always spans the full image width starting at X 0. Its height is the text
 		  // height plus 15% of a font height.
-		  g.FillRectangle( new SolidBrush(FoHGCol), textpos2.X, textpos2.Y, maxSpalten, (int)(Fo.Height * 0.15 + textlaenge.Height));
+		  using (SolidBrush band = new SolidBrush(FoHGCol)) {g.FillRectangle( band, textpos2.X, textpos2.Y, maxSpalten, (int)(Fo.Height * 0.15 + textlaenge.Height));}
 		  }	
 		/*bei Transparentem Text*/
 		
@@ -639,13 +642,14 @@ namespace mandel
    			Graphics gr= Graphics.FromImage(HilfsBearbBmp);
    			// The mask is drawn at the same position as the visible text so mask pixels line up
    			// with Bild pixels.
-   			gr.DrawString(text,Fo,new SolidBrush(FoVGCol), textpos);
+   			using (SolidBrush maske = new SolidBrush(FoVGCol)) {gr.DrawString(text,Fo,maske, textpos);}
+   			gr.Dispose();
 		  
 		  if(toolStripComboEffekt.SelectedIndex == 2)
 			{
 			// Alpha 160 lets the fractal show through the letters.
 			mcol = System.Drawing.Color.FromArgb(160,(int)FoVGCol.R,(int)FoVGCol.G,(int)FoVGCol.B);
-   			g.DrawString(text,Fo,new SolidBrush(mcol), textpos);
+   			using (SolidBrush halb = new SolidBrush(mcol)) {g.DrawString(text,Fo,halb, textpos);}
 		    }
 		  if(toolStripComboEffekt.SelectedIndex == 3)
 		    {
@@ -778,13 +782,14 @@ namespace mandel
     		    	 }
     			}	
 		    }
-		    
+		    HilfsBearbBmp.Dispose();
 		  }/*Transparenter Text*/
 		else
 		  {		
    			// Effects 0 and 1 draw the text plainly. Effect 1 has already laid the band behind it.
-   			g.DrawString(text,Fo,new SolidBrush(FoVGCol), textpos);
+   			using (SolidBrush schrift = new SolidBrush(FoVGCol)) {g.DrawString(text,Fo,schrift, textpos);}
 		  }
+		g.Dispose();
 
 
 		}/*Beschriftung*/
@@ -801,7 +806,9 @@ namespace mandel
 		if (schriftgroesse > 10) {schriftgroesse = 10;}
    		g2 = 	System.Drawing.Graphics.FromImage(pictureBox1.Image);
 		// Drawn only when Vollversion is false, so every image from this build carries the line.
-		g2.DrawString("Created with "+Programmname+" www.fraktal-autor.example", new Font("Arial", schriftgroesse, GraphicsUnit.Point),new SolidBrush(FoVGCol), textpos3);
+		using (Font impressum = new Font("Arial", schriftgroesse, GraphicsUnit.Point)) using (SolidBrush schrift = new SolidBrush(FoVGCol))
+		{g2.DrawString("Created with "+Programmname+" www.fraktal-autor.example", impressum, schrift, textpos3);}
+		g2.Dispose();
 		}
 		
 		/* neu Zeichnen */
