@@ -191,9 +191,9 @@ namespace mandel
 	           }
             /*Verzeichnisse*/
             stringArray = Environment.GetCommandLineArgs() ;
-            // The folder of the executable, taken from the first command-line argument. The help
-            // file is looked up there.
-            ProgDir = stringArray[0];
+            // The folder of the executable, taken from the first command-line argument, made a full
+            // path as it may be the bare program name. The help file is looked up there.
+            ProgDir = Path.GetFullPath(stringArray[0]);
             ProgDir = ProgDir.Substring(0,ProgDir.LastIndexOf(Path.DirectorySeparatorChar));
             CommonApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\GARTALIN-Mandelbrot";
             
