@@ -137,6 +137,8 @@ namespace Druck
                 e = ex;
                 MessageBox.Show(e.Message);
             }
+            // Der Dialog wird bei jedem Aufruf neu erzeugt: sein Fenster freigeben
+            PrintPreview.Dispose();
              return Result;
 
         } // end of Method "Seitenansicht()"

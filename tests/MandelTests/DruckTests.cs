@@ -128,8 +128,10 @@ namespace MandelTests
 			try
 			{
 				// Seitenansicht, dann Drucken mit OK: eine PDF-Datei vom cups-pdf-Drucker
-				Hilfen.Antworte(f => f.Close());
+				Form vorschau = null;
+				Hilfen.Antworte(f => { vorschau = f; f.Close(); });
 				Hilfen.Feld<ToolStripButton>(form, "SeitenansichtToolStripButton").PerformClick();
+				Assert.IsTrue(vorschau.IsDisposed, "die geschlossene Seitenansicht wird freigegeben");
 				string pdfOrdner = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
 				int vorher = Directory.Exists(pdfOrdner) ? Directory.GetFiles(pdfOrdner, "*.pdf").Length : 0;
 				Hilfen.Antworte(f => { foreach (Control c in Hilfen.Controls(f)) if (c is Button && c.Text == "OK") ((Button)c).PerformClick(); });
