@@ -573,6 +573,7 @@ namespace mandel
 
   
    		g = 	System.Drawing.Graphics.FromImage(pictureBox1.Image);
+   		SolidBrush schrift = new SolidBrush(FoVGCol);
    		Point textpos = new Point(10,10); //unten
    		Point textpos2 = new Point(0,0); //unten
    		/* Berechne Text-Rechteck: Anzahl der Zeichen in einer Zeile = zeile; nach x Zeichen in einer Zeile, wird ein [BR]newline eingefügt*/
@@ -629,7 +630,9 @@ namespace mandel
 		  {
 		  // The band always spans the full image width starting at X 0. Its height is the text
 		  // height plus 15% of a font height.
-		  using (SolidBrush band = new SolidBrush(FoHGCol)) {g.FillRectangle( band, textpos2.X, textpos2.Y, maxSpalten, (int)(Fo.Height * 0.15 + textlaenge.Height));}
+		  SolidBrush band = new SolidBrush(FoHGCol);
+		  g.FillRectangle( band, textpos2.X, textpos2.Y, maxSpalten, (int)(Fo.Height * 0.15 + textlaenge.Height));
+		  band.Dispose();
 		  }	
 		/*bei Transparentem Text*/
 		
@@ -642,14 +645,16 @@ namespace mandel
    			Graphics gr= Graphics.FromImage(HilfsBearbBmp);
    			// The mask is drawn at the same position as the visible text so mask pixels line up
    			// with Bild pixels.
-   			using (SolidBrush maske = new SolidBrush(FoVGCol)) {gr.DrawString(text,Fo,maske, textpos);}
+   			gr.DrawString(text,Fo,schrift, textpos);
    			gr.Dispose();
 		  
 		  if(toolStripComboEffekt.SelectedIndex == 2)
 			{
 			// Alpha 160 lets the fractal show through the letters.
 			mcol = System.Drawing.Color.FromArgb(160,(int)FoVGCol.R,(int)FoVGCol.G,(int)FoVGCol.B);
-   			using (SolidBrush halb = new SolidBrush(mcol)) {g.DrawString(text,Fo,halb, textpos);}
+   			SolidBrush halb = new SolidBrush(mcol);
+   			g.DrawString(text,Fo,halb, textpos);
+   			halb.Dispose();
 		    }
 		  if(toolStripComboEffekt.SelectedIndex == 3)
 		    {
@@ -787,8 +792,9 @@ namespace mandel
 		else
 		  {		
    			// Effects 0 and 1 draw the text plainly. Effect 1 has already laid the band behind it.
-   			using (SolidBrush schrift = new SolidBrush(FoVGCol)) {g.DrawString(text,Fo,schrift, textpos);}
+   			g.DrawString(text,Fo,schrift, textpos);
 		  }
+		schrift.Dispose();
 		g.Dispose();
 
 
