@@ -812,9 +812,10 @@ namespace mandel
 		if (schriftgroesse > 10) {schriftgroesse = 10;}
    		g2 = 	System.Drawing.Graphics.FromImage(pictureBox1.Image);
 		// Drawn only when Vollversion is false, so every image from this build carries the line.
-		using (Font impressum = new Font("Arial", schriftgroesse, GraphicsUnit.Point)) using (SolidBrush schrift = new SolidBrush(FoVGCol))
-		{g2.DrawString("Created with "+Programmname+" www.fraktal-autor.example", impressum, schrift, textpos3);}
-		g2.Dispose();
+		Font impressum = new Font("Arial", schriftgroesse, GraphicsUnit.Point);
+		SolidBrush impressumFarbe = new SolidBrush(FoVGCol);
+		g2.DrawString("Created with "+Programmname+" www.fraktal-autor.example", impressum, impressumFarbe, textpos3);
+		impressum.Dispose();	impressumFarbe.Dispose();	g2.Dispose();
 		}
 		
 		/* neu Zeichnen */
@@ -991,10 +992,11 @@ namespace mandel
 		// Empty input becomes the minimum, not 0.
 		if(str.Length == 0) {str = Convert.ToString(min);}
 		
-		// Parsed as double so too long numbers are clamped below. A lone sign counts as 0.
+		// Parsed as double so too long numbers reach the clamp below instead of overflowing. A
+		// lone sign counts as 0.
 		double zahl;
 		if (!Double.TryParse(str, out zahl)) { zahl = 0; }
-		wert = (int)Math.Max(min, Math.Min(max, zahl));
+		wert = (int)Math.Max(Int32.MinValue, Math.Min(Int32.MaxValue, zahl));
 		if (wert < min) { wert = min; }
 		if (wert > max) { wert = max; }
 		str = String.Format("{0}", wert);
