@@ -53,10 +53,9 @@ namespace Druck
         /* Setze Margins  in mm.  Der Wert 4 ist eine  Konstante, die von 1/100 Zoll in 1mm umrechnet.  */
         public void SetMarginsIn_mm(Margins marginsmm)
         {
-            Margins m = null;
             // Each millimetre value is multiplied by 4 to get hundredths of an inch. For example,
             // 10 mm becomes 40.
-            m = new Margins(marginsmm.Left * 4, marginsmm.Right * 4, marginsmm.Top * 4, marginsmm.Bottom * 4);
+            Margins m = new Margins(marginsmm.Left * 4, marginsmm.Right * 4, marginsmm.Top * 4, marginsmm.Bottom * 4);
             PrintDoc.DefaultPageSettings.Margins = m;
         } // end of "SetMarginsIn_mm"
 
@@ -65,10 +64,7 @@ namespace Druck
         public DialogResult DruckDialog(bool Druck)
         {
             DialogResult Result = DialogResult.Abort;
-            PrintDialog PrintDlg = null;
-            Exception e = null;
-
-            PrintDlg = new PrintDialog();
+            PrintDialog PrintDlg = new PrintDialog();
 
             try
             {
@@ -91,16 +87,13 @@ namespace Druck
             {
                 // Errors are shown rather than thrown. If the dialog itself fails, Abort is
                 // returned. If Print fails after OK, OK is still returned.
-                e = ex;
-                MessageBox.Show(e.Message);
+                MessageBox.Show(ex.Message);
             }
             return Result;
         }
         public DialogResult DruckDialog()
         {
-            DialogResult Result;
-            Result  = DruckDialog(true);
-            return Result;
+            return DruckDialog(true);
         }
 
         public void Print()
@@ -111,10 +104,7 @@ namespace Druck
         /* Zeige Print-Preview (Seitenansicht ) mit einem Dialog. */
         public DialogResult SeitenAnsichtDialog()
         {
-            PrintPreviewDialog PrintPreview = null;
-            Exception e = null;
-
-            PrintPreview = new PrintPreviewDialog();
+            PrintPreviewDialog PrintPreview = new PrintPreviewDialog();
 
             // The preview window gets a fixed 600x700 size and a prefixed title.
             PrintPreview.Text = "MZ " + PrintPreview.Text;
@@ -134,8 +124,7 @@ namespace Druck
              }
             catch (Exception ex)
             {
-                e = ex;
-                MessageBox.Show(e.Message);
+                MessageBox.Show(ex.Message);
             }
             // Der Dialog wird bei jedem Aufruf neu erzeugt: sein Fenster freigeben
             PrintPreview.Dispose();
@@ -147,9 +136,7 @@ namespace Druck
         /* Zeige Page-Setup-Dialog. */
         public DialogResult SeiteEinrichtenDialog()
         {
-            PageSetupDialog SetupDlg = null;
-
-            SetupDlg = new PageSetupDialog();
+            PageSetupDialog SetupDlg = new PageSetupDialog();
             SetupDlg.Document = PrintDoc;
             SetupDlg.ShowNetwork = false;
 
@@ -166,8 +153,7 @@ namespace Druck
         public void RemoveAllPrintLines()
         {
             if (PrintLines is IDisposable)
-                (PrintLines as IDisposable).Dispose(); ;
-            PrintLines = null;
+                (PrintLines as IDisposable).Dispose();
             PrintLines = new List<string>();
         } // end of "RemoveAllPrintLines()"
 
@@ -206,9 +192,8 @@ namespace Druck
         public void RemoveAllPrintImages()
         {
             if (PrintImages is IDisposable)
-                (PrintImages as IDisposable).Dispose(); ;
+                (PrintImages as IDisposable).Dispose();
 
-            PrintImages = null;
             PrintImages = new List<Image>();
         } // end of "RemoveAllPrintImages()"
 
@@ -250,7 +235,7 @@ namespace Druck
 
         public void AddPrintImagesAndLines(List<Image> Images)
         {
-            for (int idx = 0; idx < (int)Images.Count; idx++)
+            for (int idx = 0; idx < Images.Count; idx++)
             {
                 PrintImages.Add(Images[idx]);
                 // These command lines carry no Stretch or Align, so ParseImgCmd keeps whatever
