@@ -934,9 +934,6 @@ namespace mandel
 		double wert;
 		int i;
 		string getitlaesst;
-		string ret;
-		getitlaesst = null;
-		getitlaesst = str;
 		str = str.Trim();
 		str = str.Replace(" ", "");
 		getitlaesst = "0123456789+-eE,";
@@ -962,8 +959,7 @@ namespace mandel
 		if (wert < min) { wert = min; }
 		if (wert > max) { wert = max; }
 		str = String.Format("{0,0}", wert);
-		ret = str;
-		return ret;
+		return str;
 		}
 		
 		/// <summary>
@@ -974,7 +970,6 @@ namespace mandel
 		int wert;
 		int i;
 		string getitlaesst;
-		getitlaesst = null;
 		str = str.Trim();
 		str = str.Replace(" ", "");
 		getitlaesst = "0123456789+-";
@@ -1000,8 +995,7 @@ namespace mandel
 		if (wert < min) { wert = min; }
 		if (wert > max) { wert = max; }
 		str = String.Format("{0}", wert);
-		string ret = str;
-		return ret;
+		return str;
 		}
 		
 		/// <summary>
@@ -1011,7 +1005,6 @@ namespace mandel
 		public string extractvalue(string str, string varname, string kommentar)
 		{
 		string[] stringArray = null;
-		string ret;
 		// kommentar must be exactly one character. Convert.ToChar throws on longer or empty
 		// strings.
 		char str2 = System.Convert.ToChar(kommentar);
@@ -1025,8 +1018,7 @@ namespace mandel
 		str = str.Replace(varname, "");			
 		str = str.Trim();
 		
-		ret = str;
-		return ret;	
+		return str;	
 		}
 		
 		/// <summary>
@@ -1044,8 +1036,7 @@ namespace mandel
 		str ="" + stringArray[0];	
 		for(i=1; i<stringArray.Length; i++) /*String schreiben*/
 		{str = str + "/" + stringArray[i];}
-		string ret = str;
-		return ret;
+		return str;
 		}
 		
 		
@@ -1153,14 +1144,10 @@ namespace mandel
 		SCALE.Text = validatedouble(SCALE.Text, 10, 10E300);
 	    scale = System.Convert.ToDouble(SCALE.Text);
 		
-		decimal Increment; decimal erg;
-		decimal Step_dec = (decimal)Step;
 		// The spin box step is always a tenth of the current iteration count. Example: 50 steps by
 		// 5, 5000 by 500.
-		Increment = LOOPS.Value/Step_dec;
-		LOOPS.Increment = Increment;
-		erg = LOOPS.Value; 
-        loop = System.Convert.ToInt32(erg);
+		LOOPS.Increment = LOOPS.Value/Step;
+        loop = System.Convert.ToInt32(LOOPS.Value);
 
 		// The lower bound of 0.5 keeps the escape test meaningful.
 		ABORT.Text = validatedouble(ABORT.Text, 0.5, 100000.0);
@@ -1217,7 +1204,6 @@ namespace mandel
 
 		x = (short)(e.Location.X);
 		y = (short)(e.Location.Y);
-		stop = 0;
 		// Segment under the cursor. Example: width 240 and 8 entries (7 segments) put x = 100 in
 		// segment 2.
 		stop = (short)(x * (aCol.Length-1) /w);
@@ -1351,32 +1337,19 @@ namespace mandel
 		if(aCol!= null) {aCol = null;}
 		// Seven colours plus the wrap copy in slot 7.
 		aCol = new Color[8];
-		Color col12;
-		Color col11;
-		Color col10;
-		Color col9;
-		Color col8;
+		aCol[0] = System.Drawing.Color.FromArgb(0,0,0);
 		
-		col8 = System.Drawing.Color.FromArgb(0,0,0);
-		aCol[0] = col8;
+		aCol[1] = System.Drawing.Color.FromArgb(0,64,64);
 		
-		col9 = System.Drawing.Color.FromArgb(0,64,64);
-		aCol[1] = col9;
+		aCol[2] = System.Drawing.Color.FromArgb(64,128,128);
 		
-		col10 = System.Drawing.Color.FromArgb(64,128,128);
-		aCol[2] = col10;
+		aCol[3] = System.Drawing.Color.FromArgb(168,168,255);
 		
-		col11 = System.Drawing.Color.FromArgb(168,168,255);
-		aCol[3] = col11;
+		aCol[4] = System.Drawing.Color.FromArgb(255,255,255);
 		
-		col12 = System.Drawing.Color.FromArgb(255,255,255);
-		aCol[4] = col12;
+		aCol[5] = System.Drawing.Color.FromArgb(255,255,128);
 		
-		col10 = System.Drawing.Color.FromArgb(255,255,128);
-		aCol[5] = col10;
-		
-		col9 = System.Drawing.Color.FromArgb(255,128,0);
-		aCol[6] = col9;
+		aCol[6] = System.Drawing.Color.FromArgb(255,128,0);
 		
 		// The closing copy of the first colour. Darstellung and FarbPaletteZeichnen rely on it.
 		aCol[7] = aCol[0];
@@ -1398,8 +1371,7 @@ namespace mandel
 		coldarg = Convert.ToInt16(stringArray[0]);
 		colhelg = Convert.ToInt16(stringArray[1]);
 		colawahr = Convert.ToInt16(stringArray[2]);
-		Color ret = System.Drawing.Color.FromArgb(coldarg,colhelg,colawahr);
-		return ret;
+		return System.Drawing.Color.FromArgb(coldarg,colhelg,colawahr);
 		}
 
 		/// <summary>
@@ -1463,20 +1435,14 @@ namespace mandel
 		/// </summary>
 		private bool PalettenDateienSuchen(string pfad, string filter)
 		{
-		string[] arTemplate;
-		string Templatename;
 		string[] fileNames = null;
-		arTemplate = null;
-		Templatename = null;
 		fileNames = Directory.GetFiles(pfad, filter);
 		ComboPaletten.Items.Clear();
-		arTemplate = fileNames;
-		foreach (String fname in arTemplate) 
+		foreach (String fname in fileNames) 
                 {
-                Templatename = fname;
                 // Folder and ".mzpal" are stripped so the entry can serve directly as the name in
                 // the save box.
-                ComboPaletten.Items.Add(Templatename.Substring(Templatename.LastIndexOf(Path.DirectorySeparatorChar)+1).Replace(@".mzpal",""));
+                ComboPaletten.Items.Add(fname.Substring(fname.LastIndexOf(Path.DirectorySeparatorChar)+1).Replace(@".mzpal",""));
                 }
         return true;
 		}
@@ -1491,7 +1457,6 @@ namespace mandel
 		StreamWriter outfile ;
 		FileStream fs = null;
 		outfile = null; 
-		Exception e = null;	
 	      	try
 	        { 
 	        fs = new FileStream(name, FileMode.Create, FileAccess.Write); 
@@ -1512,7 +1477,6 @@ namespace mandel
 	        } 
 	      	catch (Exception ex)
 		     {  
-	        	e=ex;
 		        if(ex is FileNotFoundException)
 		        {
 		        	MessageBox.Show("Datei :"+name+ " nicht gefunden!");
@@ -1528,15 +1492,12 @@ namespace mandel
 		private bool PaletteLaden(string name)
 		{
 		string s;
-		int k;
 		StreamReader infile;
 		infile = null; s = null;
-  		Exception e = null;
 		string[] stringArray;
 		string loadcol;
       	try
         { 
-        k = 0;
         short i=0;
     	FileStream fs = new FileStream(name, FileMode.Open, FileAccess.Read); infile = new StreamReader(fs);
         /*DATEN AUS DEM ARRAY LESEN*/
@@ -1544,7 +1505,6 @@ namespace mandel
 	        {
 			s=infile.ReadLine();
 			if(s==null){break;}
-		  	k++;
 			/*Auttrennen von Kommentaren mit # */
 			stringArray = s.Split(new char [] {'#'});/*der erste Wert ist der Wert-String*/
 			s= "" + stringArray[0];
@@ -1561,7 +1521,7 @@ namespace mandel
 					if( i ==0) /*solange abbrechen, bis andere Farben als Palettenfarben übernommen werden sollen*/
 					  {
 						/*vorher löschen*/
-						if(aCol!= null) {aCol = null;aCol = null;}
+						if(aCol!= null) {aCol = null;}
 						/*neu erstellen*/
 						aCol = new Color[1];
 					  }
@@ -1579,7 +1539,6 @@ namespace mandel
       	/*Fehlerbehandlung bei Fehler catch(Exception ex) zum fangen aller Exceptions*/
       	catch (Exception ex)
 	     {  
-        	e=ex;
         	// A bad line ends the loop before Close, so the file is released here.
         	if(infile != null) {infile.Close();}
 	        if(ex is FileNotFoundException)
@@ -1740,9 +1699,6 @@ namespace mandel
 		// press.
 		MouseOverPictureBox1 = true;
 		mk1 = e.Location;
-		double dx, dy;
-		dx = mk1.X;
-		dy = mk1.Y;
 		}
 		
 		private void pictureBox1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -1891,14 +1847,13 @@ namespace mandel
 		/// </summary>
 		private void UpdateTitel()
 		{
-		Boolean aendern = true;
 		// The title shows the license text and the file name, or "Neu" if no file is set, and a
 		// trailing "(*)" for unsaved changes.
 		if (Filename == "")
 		 {this.Text = Programmname+" "+Lizenz+" :: Neu";}
 		else
 		 {this.Text = Programmname+" "+Lizenz+" :: " + Filename;}
-		if(geaendert == aendern)
+		if(geaendert)
 		 {this.Text = this.Text +"(*)";}
 		}
 
@@ -1918,10 +1873,9 @@ namespace mandel
 			 XM.Text = "0"; xm = 0;
 			 YM.Text = "0"; ym = 0;
 			 SCALE.Text = "100"; scale = 100;
-			 decimal Step_dec = (decimal)Step;
 			 // The control value and the field are both set, because Validate reads LOOPS.Value on
 			 // the next calculation.
-			 LOOPS.Value = Step_dec; loop = 50;
+			 LOOPS.Value = Step; loop = 50;
 			 ABORT.Text = "4"; abort = 4;
 			 /*zurück zur Mandelbrot-Ansicht*/
 			 JuliaButton.Checked = false;
@@ -2092,7 +2046,6 @@ namespace mandel
 		StreamWriter outfile;
 		FileStream fs = null;
 		outfile = null;
-		Exception e = null;
 		// Normalises the text boxes first so the file holds the same clamped values the image was
 		// computed from.
 		Validate();
@@ -2131,7 +2084,6 @@ namespace mandel
 	        } 
 	      	catch (Exception ex)
 		     {  
-	        	e=ex;
 		        if(ex is FileNotFoundException)
 		        {
 		        	MessageBox.Show("Datei :"+name+ " nicht gefunden!");
@@ -2151,15 +2103,12 @@ namespace mandel
 		private bool DatenLaden(string name)
 		{
 		string s;
-		int k;
 		StreamReader infile;
 		infile = null; s = null;
-  		Exception e = null;
 		string[] stringArray;
 		string loadcol;
       	try
         { 
-        k = 0;
         int i=0;
     	FileStream fs = new FileStream(name, FileMode.Open, FileAccess.Read); infile = new StreamReader(fs);
         /*DATEN AUS DEM ARRAY LESEN*/
@@ -2167,7 +2116,6 @@ namespace mandel
 	        {
 			s=infile.ReadLine();
 			if(s==null){break;}
-		  	k++;
 			/*Auttrennen von Kommentaren mit # */
 			stringArray = s.Split(new char [] {'#'});/*der erste Wert ist der Wert-String*/
 			s= "" + stringArray[0];
@@ -2203,8 +2151,7 @@ namespace mandel
 			{
 			// The spin box range is 20..500000. Values outside it make the assignment throw, and
 			// the whole load fails.
-			decimal erg = Convert.ToInt32(extractvalue(s,"LOOP","#"));
-			LOOPS.Value = erg;
+			LOOPS.Value = Convert.ToInt32(extractvalue(s,"LOOP","#"));
 			}
 			/* ABORT---------------------------------------------------------- */
 	        if (0==s.IndexOf("ABORT"))
@@ -2254,7 +2201,7 @@ namespace mandel
 					if( i ==0) /*solange abbrechen, bis andere Farben als Palettenfarben übernommen werden sollen*/
 					  {
 						/*vorher löschen*/
-						if(aCol!= null) {aCol = null;aCol = null;}
+						if(aCol!= null) {aCol = null;}
 						/*neu erstellen*/
 						aCol = new Color[1];
 					  }
@@ -2288,7 +2235,6 @@ namespace mandel
       	/*Fehlerbehandlung bei Fehler catch(Exception ex) zum fangen aller Exceptions*/
       	catch (Exception ex)
 	     {  
-        	e=ex;
         	// A bad line ends the loop before Close, so the file is released here.
         	if(infile != null) {infile.Close();}
 	        if(ex is FileNotFoundException)
@@ -2310,19 +2256,15 @@ namespace mandel
 		{
 		/*Error_prevention & JuliaMenge*/
 		int Step = 10;
-		Boolean ja = true;
 		// Any edit marks the document as changed. Callers that load or reset clear the flag
 		// afterwards.
 		geaendert = true;
 		UpdateTitel();
-		decimal Increment;
-		decimal Step_dec = (decimal)Step;
-		Increment = LOOPS.Value/Step_dec;
-		LOOPS.Increment = Increment;
+		LOOPS.Increment = LOOPS.Value/Step;
 		// Copies the toggle into the field read by the calculation and enables the constant fields
 		// only in Julia mode.
 		JuliaMenge = JuliaButton.Checked;
-		if (JuliaButton.Checked == ja)
+		if (JuliaButton.Checked)
 		     {
 			  JuliaCRe.Enabled = true;
 			  JuliaCIm.Enabled = true;
@@ -2376,7 +2318,6 @@ namespace mandel
 		/// </summary>
 		private void toolStripComboSchriftPos_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-		int index = toolStripComboSchriftPos.SelectedIndex;
 		// Keeps the font button showing the current text colours.
 		ToolStripFontLabel.ForeColor = FoVGCol;
 		ToolStripFontLabel.BackColor = FoHGCol;
@@ -2396,13 +2337,11 @@ namespace mandel
 		{
 		string s;
 		bool res;
-	    Exception excep;
-		s = null; excep = null;
+		s = null;
 		res = false;
 		     	try
 		        { 
 		      	/*Auslesen der Signatur-Datei*/
-        		s = "";
 		    	// The signature file holds the overlay template. If it cannot be read, the default
 		    	// below is used.
 		    	s = File.ReadAllText(SignaturDatei);
@@ -2411,7 +2350,6 @@ namespace mandel
 		      	/*Fehlerbehandlung bei Fehler catch(Exception ex) zum fangen aller Exceptions*/
 		      	catch (Exception ex)
 			     {  
-		        	excep=ex;
 					// Default template with all placeholders. It is also written to disk when the
 					// file is missing.
 					FoTemplate = "Re(c)=[REC] Im(c)=[IMC] Schleifen=[SCHL] " +
@@ -2512,18 +2450,16 @@ namespace mandel
 		// Dark text gets a light band and light text a dark one, for contrast.
 		if (helligkeit < 381)
 			{
-			Color hgccol = System.Drawing.Color.FromArgb(soft,255,255,255);
-			FoHGCol = hgccol;
+			FoHGCol = System.Drawing.Color.FromArgb(soft,255,255,255);
 			}
 		else
 			{
-			Color hgccol = System.Drawing.Color.FromArgb(soft,0,0,0);
-			FoHGCol = hgccol;
+			FoHGCol = System.Drawing.Color.FromArgb(soft,0,0,0);
 			}
     	ToolStripFontLabel.Font = Fo;
     	// The toolbar shows the chosen font at no more than 12 points so the strip keeps its
     	// height.
-    	if (ToolStripFontLabel.Font.Size > 12){Font fn = new Font(Fo.Name,12,Fo.Style,GraphicsUnit.Point); ToolStripFontLabel.Font = fn;}
+    	if (ToolStripFontLabel.Font.Size > 12){ToolStripFontLabel.Font = new Font(Fo.Name,12,Fo.Style,GraphicsUnit.Point);}
     	ToolStripFontLabel.ForeColor = FoVGCol;
     	ToolStripFontLabel.BackColor = FoHGCol;
 		Darstellung();	
@@ -2555,7 +2491,6 @@ namespace mandel
 		/*neu zeichnen, falls achon geschlossen*/
 		if(!hilfefenster.IsHandleCreated) 
 		{  
-		 hilfefenster = null;
 		 hilfefenster = new Hilfe();
 		 hilfefenster.SetDesktopBounds(HPosX, this.Top, 400, this.Height);
 		}
@@ -2605,12 +2540,11 @@ namespace mandel
 		
 		private void SchnittMPx_Click(object sender, System.EventArgs e)
 		{
-		Boolean ja = true;
 		// Toggles Checked itself and then redraws so the profile appears or disappears.
-		if(SchnittMPx.Checked == ja)
+		if(SchnittMPx.Checked)
 		 {SchnittMPx.Checked = false ;}
 		else
-		 {SchnittMPx.Checked = ja;}
+		 {SchnittMPx.Checked = true;}
 		Darstellung();			
 		}
 		
