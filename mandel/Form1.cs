@@ -311,10 +311,10 @@ namespace mandel
     	// The view spans maxSpalten/scale units wide and maxZeilen/scale units high, centred on
     	// (xm, ym). Example: 450 x 300 pixels at scale 100 gives x1 = -2.25, x2 = 2.25, y1 = -1.5,
     	// y2 = 1.5.
-    	double x1 = xm - ((double)maxSpalten/scale)/2;  //xm und ym sind BildMitte_Real und BildMitte_Imaginär
-    	double y1 = ym - ((double)maxZeilen/scale)/2;
-    	double x2 = xm + ((double)maxSpalten/scale)/2;  
-    	double y2 = ym + ((double)maxZeilen/scale)/2;  
+    	double x1 = xm - (maxSpalten/scale)/2;  //xm und ym sind BildMitte_Real und BildMitte_Imaginär
+    	double y1 = ym - (maxZeilen/scale)/2;
+    	double x2 = xm + (maxSpalten/scale)/2;  
+    	double y2 = ym + (maxZeilen/scale)/2;  
 
 		/* Maximum- und Minimum-Werte */
 		maximalwert = 0;
@@ -360,8 +360,8 @@ namespace mandel
     		 {
     		  	ZxRe = ReSpalte;
     		  	ZxIm = yArray[(int)y];
-    		  	IndexIm = (double)(JCIm);
-    		  	IndexRe = (double)(JCRe);
+    		  	IndexIm = JCIm;
+    		  	IndexRe = JCRe;
     		 }
     		// Schleife
     		mw = -1 ; // Schleifenabbruchmarker
@@ -488,18 +488,18 @@ namespace mandel
     		if (aBild[x,y]>=0) 
     		   { 		
 				/* Palettenfarbe */
-				acol = (double)(aBild[x, y])/(double)maximalwert * wiederholung;
+				acol = (double)aBild[x, y]/maximalwert * wiederholung;
 				// The +1 keeps the value positive for shifts down to -0.5, so the Floor below
 				// always leaves the fractional part in 0..1.
 				acol = acol + verschiebung + 1;
-				acol = acol - (double)Math.Floor(acol);   /* 0.0 bis 1.0 */
+				acol = acol - Math.Floor(acol);   /* 0.0 bis 1.0 */
 				// Gamma bends the position within the palette: values above 1 push colours towards
 				// the start, values below 1 towards the end.
-				acol = (double)Math.Pow((double)acol, gamma);  /* 0 bis 1 */
+				acol = Math.Pow(acol, gamma);  /* 0 bis 1 */
 				if (acol>1) {acol =1;}
 				// Scales 0..1 to an index into acmap. Example: 0.5 with 175 entries gives index
 				// 87.
-				i = (int)(acol*(double)(acmap.Length));
+				i = (int)(acol*acmap.Length);
 				colr = acmap[i].R;
 				colg = acmap[i].G;
 				colb = acmap[i].B;
@@ -529,7 +529,7 @@ namespace mandel
 			gh = Graphics.FromImage(pictureBox1.Image);
 			Pen stift = new Pen(FoVGCol);
 			me = 1;
-			for (x = 0; x < (int)maxSpalten-2; x = x + 1) 
+			for (x = 0; x < maxSpalten-2; x = x + 1) 
 	    	  {
 	    	  // The largest count on the middle row sets the vertical scale. me starts at 1 so the
 	    	  // scale never divides by zero.
@@ -537,8 +537,8 @@ namespace mandel
 	    	  }
 	        // The largest value reaches 48% of (height - 50) above the middle line. Example:
 	        // height 300 and maximum 125 give 250/125*0.48 = 0.96 pixels per iteration.
-	        acol = (float)((float)(maxZeilen-50) / (float)me)*0.48;
-	    	for (x = 0; x < (int)maxSpalten-2; x = x + 1) 
+	        acol = (float)(maxZeilen-50) / me * 0.48;
+	    	for (x = 0; x < maxSpalten-2; x = x + 1) 
 		    	{
 		    	for (y = maxZeilen/2 ; y <= maxZeilen/2 ; y = y + 1) 
 					{
@@ -550,15 +550,15 @@ namespace mandel
 					if (colr < 0) {colr = 0;}
 					// A vertical bar is drawn on two of every three columns. The connecting line
 					// below is drawn for every column.
-					if (x%3 != 0 ){gh.DrawLine(stift,(int)(x),(int)(maxZeilen/2-colr),(int)(x),(int)(maxZeilen/2));}
+					if (x%3 != 0 ){gh.DrawLine(stift,x,maxZeilen/2-colr,x,maxZeilen/2);}
 
 					mcol = FoVGCol;
 					ukolr = (int)(aBild[x+1, y]*acol);
 					if (ukolr < 0) {ukolr = 0;}
-					gh.DrawLine(stift,(int)(x),(int)(maxZeilen/2-colr),(int)(x+1),(int)(maxZeilen/2-ukolr));
+					gh.DrawLine(stift,x,maxZeilen/2-colr,x+1,maxZeilen/2-ukolr);
 					}
 				}
-			gh.DrawLine(stift,(int)(0),(int)(maxZeilen/2),(int)(maxSpalten),(int)(maxZeilen/2));
+			gh.DrawLine(stift,0,maxZeilen/2,maxSpalten,maxZeilen/2);
 			stift.Dispose();
 			gh.Dispose();
 
@@ -582,7 +582,7 @@ namespace mandel
    		textlaenge = g.MeasureString("AQiii25690", Fo);   		
    		// Characters per line: picture width divided by the width of one sample character.
    		// Example: 450 pixels and a 75-pixel sample give 60 characters.
-   		textbreite = (short)((float)((short)(maxSpalten*10))/(float)(textlaenge.Width));
+   		textbreite = (short)((short)(maxSpalten*10)/textlaenge.Width);
    		extopos = 0;
         // Splitting on spaces keeps the " [BR]" markers from GetBeschriftungText as separate
         // words, so each one forces a line break.
@@ -613,7 +613,7 @@ namespace mandel
    		textlaenge = g.MeasureString(text, Fo);
    		
 		// Centred horizontally. A text wider than the image gives a negative X.
-		textpos.X = (int)(((float)maxSpalten-textlaenge.Width)/2);
+		textpos.X = (int)((maxSpalten-textlaenge.Width)/2);
 		if(toolStripComboSchriftPos.SelectedIndex == 1)
 		  {textpos.Y = (int)(Fo.Height * 0.05);}
 		else if(toolStripComboSchriftPos.SelectedIndex == 2)
@@ -651,7 +651,7 @@ namespace mandel
 		  if(toolStripComboEffekt.SelectedIndex == 2)
 			{
 			// Alpha 160 lets the fractal show through the letters.
-			mcol = System.Drawing.Color.FromArgb(160,(int)FoVGCol.R,(int)FoVGCol.G,(int)FoVGCol.B);
+			mcol = System.Drawing.Color.FromArgb(160,FoVGCol.R,FoVGCol.G,FoVGCol.B);
    			SolidBrush halb = new SolidBrush(mcol);
    			g.DrawString(text,Fo,halb, textpos);
    			halb.Dispose();
@@ -711,7 +711,7 @@ namespace mandel
     		    	   else
     		    	  {
     		    	   mcol = Bild.GetPixel(x,y);
-    		    	   mcol = System.Drawing.Color.FromArgb((int)Math.Min(mcol.R + FoVGCol.R/2,255), (int)Math.Min(mcol.G + FoVGCol.G/2,255), (int)Math.Min(mcol.B + FoVGCol.B/2,255));
+    		    	   mcol = System.Drawing.Color.FromArgb(Math.Min(mcol.R + FoVGCol.R/2,255), Math.Min(mcol.G + FoVGCol.G/2,255), Math.Min(mcol.B + FoVGCol.B/2,255));
     		    	   Bild.SetPixel(x,y, mcol);
     		    	  }
     		    	 }
@@ -749,7 +749,7 @@ namespace mandel
     		    	   
     		    	   // The channels are passed rotated (blue, red, green) to FromArgb, which
     		    	   // expects red, green, blue. Inside the letters this changes the hue.
-    		    	   mcol = System.Drawing.Color.FromArgb((int)b, (int)r, (int)gn);
+    		    	   mcol = System.Drawing.Color.FromArgb(b, r, gn);
     		    	   Bild.SetPixel(x,y, mcol);
     		    	  }
     		    	 }
@@ -781,7 +781,7 @@ namespace mandel
 	    		    	 r = (short)(mcol.R + (255-mcol.R) * FoVGCol.B/300);
 	    		    	 }    		    	   
     		    	   // Same as effect 6 with the opposite rotation (green, blue, red).
-    		    	   mcol = System.Drawing.Color.FromArgb((int)gn, (int)b, (int)r);
+    		    	   mcol = System.Drawing.Color.FromArgb(gn, b, r);
     		    	   Bild.SetPixel(x,y, mcol);
     		    	  }
     		    	 }
@@ -1081,7 +1081,7 @@ namespace mandel
 		UpdateTitel();
 		Darstellung();
 		// The label is updated after the redraw and shows the same value that was used for it.
-		DispColStufen.Text = Convert.ToString((double)ColorStufen.Value);
+		DispColStufen.Text = Convert.ToString(ColorStufen.Value);
 		}
 		
 
@@ -1211,7 +1211,7 @@ namespace mandel
 		if (y < 0.66 * pictureBoxColors.Height)
 		{
 		/*Oldcol gibt die aktuelle Farbe in der Mitte der Farbbox*/
-		oldCol = bitmap1.GetPixel(x,(int)(h/2));
+		oldCol = bitmap1.GetPixel(x,h/2);
 		colorDialog1.Color = oldCol;
 		colorDialog1.AllowFullOpen = true;
 		colorDialog1.ShowHelp = true;
@@ -1468,7 +1468,7 @@ namespace mandel
 		  	  {
 		  	  // Format: R/G/B/position. Position is the stop's share of the loop, e.g. 0.5 for
 		  	  // stop 2 of 4, and loading ignores it.
-		  	  outfile.WriteLine("PalColor="+aCol[i].R+"/"+aCol[i].G+"/"+aCol[i].B+"/"+((double)i/(double)(aCol.Length-1))+"#");
+		  	  outfile.WriteLine("PalColor="+aCol[i].R+"/"+aCol[i].G+"/"+aCol[i].B+"/"+((double)i/(aCol.Length-1))+"#");
 		      }	
 	        // Close is skipped when a write fails, so an exception can leave the stream open until
 	        // it is collected.
@@ -1577,7 +1577,7 @@ namespace mandel
 				  		{
 							// Middle third: each segment is drawn in its start colour, without
 							// blending.
-							bitmap1.SetPixel(x,y,aCol[(int)Math.Floor((double)(x*(aCol.Length-1) / xsize))]);
+							bitmap1.SetPixel(x,y,aCol[x*(aCol.Length-1) / xsize]);
 				  		}
 			            else
 				  		{
@@ -1596,28 +1596,28 @@ namespace mandel
 		/*Bestehende Punkte anzeigen*/
 		float p;
 		// One pass per stop. The float step avoids rounding drift over many segments.
-		for (p=0; p <= xsize+1; p = (float)(p + (float)(xsize)/(float)(aCol.Length-1))) 
+		for (p=0; p <= xsize+1; p = p + (float)xsize/(aCol.Length-1)) 
     		{
     			
     			/* nur die Antialiased Punkte*/
-    			i =  (short)((int)p);
+    			i =  (short)p;
     			// Clamped so the 5-pixel wide markers stay inside the bitmap.
     			if(i < 2) {i = 2;}
     			if(i  > (xsize-3)) {i = (short)(xsize-3);}
 			    /* jetzt zeichnen */ 
 	    		int b;
-    			for (b = 0; b < (ysize *0.33); b = (int)(b + 2)) 
+    			for (b = 0; b < (ysize *0.33); b = b + 2) 
     				{	
     				Color colWhite = System.Drawing.Color.FromArgb(255,255,255);
 				    // The top tick sits half a segment to the left of the stop, marking where a
 				    // new colour would be inserted.
-				    if(i > xsize / (aCol.Length-1) / 2 && i <xsize + xsize / (aCol.Length-1) / 2) {bitmap1.SetPixel((int)(i-xsize/(aCol.Length-1)/2),(int)(b),colWhite);}
+				    if(i > xsize / (aCol.Length-1) / 2 && i <xsize + xsize / (aCol.Length-1) / 2) {bitmap1.SetPixel(i-xsize/(aCol.Length-1)/2,b,colWhite);}
 					}
 	    		int c;
-    			for (c = (int)(ysize*0.66); c < ysize*1; c = (int)(c + 2)) 
+    			for (c = (int)(ysize*0.66); c < ysize*1; c = c + 2) 
     				{	
     				Color colWhite = System.Drawing.Color.FromArgb(255,255,255);
-				    bitmap1.SetPixel((int)(i),(int)(c),colWhite);
+				    bitmap1.SetPixel(i,c,colWhite);
 					}
     		/*Farben markieren */
     			Color col1 = System.Drawing.Color.FromArgb(0,255,00);    	
@@ -1649,7 +1649,7 @@ namespace mandel
 							    			Color col13 = System.Drawing.Color.FromArgb(0,255,00);    	
 		    								bitmap1.SetPixel(i,(int)(ysize*0.1)+4,col13);
 		    			/*Farben markieren unten */
-    			i = (short)((short)((int)p) + xsize/(aCol.Length-1)/2);
+    			i = (short)((short)p + xsize/(aCol.Length-1)/2);
     			if (i < xsize-4)
     			{
     			Color col21 = System.Drawing.Color.FromArgb(255,0,0);    	
@@ -1886,7 +1886,7 @@ namespace mandel
 			 ColorShift.Value = 0;
 			 ColorGamma.Value = 100;
 			 ColorStufen.Value = 25;
-			 DispColStufen.Text = Convert.ToString((double)ColorStufen.Value);
+			 DispColStufen.Text = Convert.ToString(ColorStufen.Value);
 			/*Dateinamen rücksetzen*/
 			 Filename = "";
 			/*Farbpalette neu erstellen*/
@@ -2072,7 +2072,7 @@ namespace mandel
 	        outfile.WriteLine("#Palette");
 		  	for (i=0; i< aCol.Length-1; i++)
 		  	  {
-		  	  outfile.WriteLine("PalColor="+aCol[i].R+"/"+aCol[i].G+"/"+aCol[i].B+"/"+((double)i/(double)(aCol.Length-1))+"#");
+		  	  outfile.WriteLine("PalColor="+aCol[i].R+"/"+aCol[i].G+"/"+aCol[i].B+"/"+((double)i/(aCol.Length-1))+"#");
 		      }	
 	        outfile.WriteLine("#JuliaMenge-Optionen");
 	        // Boolean.ToString gives "True"/"False", which Convert.ToBoolean reads back.
@@ -2163,7 +2163,7 @@ namespace mandel
 			{
 			// Trackbar values outside their range throw in the same way.
 			ColorStufen.Value = Convert.ToInt16(extractvalue(s,"ColorStufen","#"));
-			DispColStufen.Text = Convert.ToString((double)ColorStufen.Value);
+			DispColStufen.Text = Convert.ToString(ColorStufen.Value);
 			}			
 			/* ColorLoop---------------------------------------------------------- */
 	        if (0==s.IndexOf("ColorLoop"))
@@ -2215,7 +2215,7 @@ namespace mandel
 			{
 			// Setting Checked raises CheckedChanged, which runs OnGeaendert and updates JuliaMenge
 			// and the input fields.
-			JuliaButton.Checked = System.Convert.ToBoolean((extractvalue(s,"JuliaButton","#")));
+			JuliaButton.Checked = System.Convert.ToBoolean(extractvalue(s,"JuliaButton","#"));
 			}
 	        if (0==s.IndexOf("JuliaCRe"))
 			{
