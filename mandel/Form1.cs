@@ -424,7 +424,7 @@ namespace mandel
         short j;
         Bitmap HilfsBearbBmp;
         Graphics gh=null;
-        short extopos;
+        short zeichenInZeile;
         short textbreite;
         int me;
 		
@@ -583,7 +583,7 @@ namespace mandel
    		// Characters per line: picture width divided by the width of one sample character.
    		// Example: 450 pixels and a 75-pixel sample give 60 characters.
    		textbreite = (short)((short)(maxSpalten*10)/textlaenge.Width);
-   		extopos = 0;
+   		zeichenInZeile = 0;
         // Splitting on spaces keeps the " [BR]" markers from GetBeschriftungText as separate
         // words, so each one forces a line break.
         words = text.Split(new char []{' ' , '\n'});
@@ -591,12 +591,12 @@ namespace mandel
 		for(j=0; j< words.Length; j++) 
 					{
 					// The marker itself does not count towards the line length.
-					extopos = (short)(extopos +words[j].Replace("[BR]","").Length);
+					zeichenInZeile = (short)(zeichenInZeile +words[j].Replace("[BR]","").Length);
 					
 					// A break is inserted before a word that would overflow, and before every
 					// explicit [BR]. The counter restarts with that word's length.
-					if(extopos > textbreite || words[j].IndexOf("[BR]")>=0)
-						{text = text + "[BR]";extopos = (short)words[j].Replace("[BR]","").Length;}
+					if(zeichenInZeile > textbreite || words[j].IndexOf("[BR]")>=0)
+						{text = text + "[BR]";zeichenInZeile = (short)words[j].Replace("[BR]","").Length;}
 					
 					text = text + words[j]+" ";
 					}
@@ -933,10 +933,10 @@ namespace mandel
 		// before clamping.
 		double wert;
 		int i;
-		string getitlaesst;
+		string erlaubteZeichen;
 		str = str.Trim();
 		str = str.Replace(" ", "");
-		getitlaesst = "0123456789+-eE,";
+		erlaubteZeichen = "0123456789+-eE,";
 		// Points become commas, so parsing expects the comma as decimal separator in the current
 		// culture.
 		str = str.Replace(".", ",");
@@ -944,7 +944,7 @@ namespace mandel
 		{
 			// Each disallowed character is replaced everywhere in the string at once, then all
 			// blanks are removed after the loop.
-			if (getitlaesst.IndexOf(str[i])== -1) { str = str.Replace("" + str[i], " "); }
+			if (erlaubteZeichen.IndexOf(str[i])== -1) { str = str.Replace("" + str[i], " "); }
 		}
 		str = str.Replace(" ", "");
 		// More than one comma cannot be parsed, so the value falls back to 0.
@@ -969,10 +969,10 @@ namespace mandel
 		{
 		int wert;
 		int i;
-		string getitlaesst;
+		string erlaubteZeichen;
 		str = str.Trim();
 		str = str.Replace(" ", "");
-		getitlaesst = "0123456789+-";
+		erlaubteZeichen = "0123456789+-";
 		// A sign anywhere but the first position is removed. A leading sign is kept, so "-5" stays
 		// negative.
 		if (str.IndexOf("+")>0){str = str.Replace("+", "");}
@@ -980,7 +980,7 @@ namespace mandel
 		
 		for (i = 0; i < str.Length; i = i + 1)
 		{
-			if (getitlaesst.IndexOf(str[i])== -1) { str = str.Replace("" + str[i], " "); }
+			if (erlaubteZeichen.IndexOf(str[i])== -1) { str = str.Replace("" + str[i], " "); }
 		}
 		str = str.Replace(" ", "");	
 		if (str.IndexOf(",") != str.LastIndexOf(",") ){str = "0";}
@@ -1362,16 +1362,16 @@ namespace mandel
 		public Color GetColorFromString(string str)
 		{
 		string[] stringArray= null;
-		short i, coldarg, colhelg, colawahr;
+		short i, colr, colg, colb;
 		// Needs at least three slash-separated parts. Anything after the third, such as the saved
 		// position, is not used.
 		stringArray = str.Split(new char [] {'/'});
 		for (i=0; i<=2; i++) /*zurücksetzen Array*/
 			  {stringArray[i]= validateint(stringArray[i],0,255);}
-		coldarg = Convert.ToInt16(stringArray[0]);
-		colhelg = Convert.ToInt16(stringArray[1]);
-		colawahr = Convert.ToInt16(stringArray[2]);
-		return System.Drawing.Color.FromArgb(coldarg,colhelg,colawahr);
+		colr = Convert.ToInt16(stringArray[0]);
+		colg = Convert.ToInt16(stringArray[1]);
+		colb = Convert.ToInt16(stringArray[2]);
+		return System.Drawing.Color.FromArgb(colr,colg,colb);
 		}
 
 		/// <summary>
@@ -1704,7 +1704,6 @@ namespace mandel
 		private void pictureBox1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 		double s, x1, x2, y1, y2, dx, dy;
-		double dm, xm, ym;
 		mk2 = e.Location;
 		if(!MouseOverPictureBox1) return;
 		// Releases outside the picture box cancel the action.
@@ -1734,27 +1733,22 @@ namespace mandel
 		/* linke Maustaste/ neuer Ausschnitt*/
 		if(e.Button == MouseButtons.Left) 
 		  {
-		  // Only the variable names are shared with the click branch: dx/dy hold the left/right
-		  // edges and y1/dm the top/bottom edges of the rectangle.
-		  dx = Math.Min(mk1.X, mk2.X);	
 		  x1 = Math.Min(mk1.X, mk2.X);	
-		  dy = Math.Max(mk1.X, mk2.X);	
 		  x2 = Math.Max(mk1.X, mk2.X);	
 		  y1 = Math.Min(mk1.Y, mk2.Y);	
-		  dm = Math.Max(mk1.Y, mk2.Y);	
 		  y2 = Math.Max(mk1.Y, mk2.Y);
 		  // Rectangles narrower or lower than 15 pixels are treated as accidental drags and
 		  // ignored.
-		  if(dy-dx<15) {dy = dx+15; return;}
-		  if(dm-y1<15) {dm = y1+15; return;}
+		  if(x2-x1<15) {x2 = x1+15; return;}
+		  if(y2-y1<15) {y2 = y1+15; return;}
 		  // The smaller ratio is used so the whole marked area stays visible after zooming.
-		  s = Math.Min(pictureBox1.Width / (dy - dx), pictureBox1.Height / (dm - y1));
+		  s = Math.Min(pictureBox1.Width / (x2 - x1), pictureBox1.Height / (y2 - y1));
 		  if(Math.Abs(s) == 0) return;
 		  // The rectangle centre as a fraction of the box, multiplied by s because Ausschnitt
 		  // divides the shift by the already-enlarged scale.
-		  xm = s * ((dy+dx)/2/Convert.ToDouble(pictureBox1.Width) -0.5);
-		  ym = s * ((y2+y1)/2/-Convert.ToDouble(pictureBox1.Height) + 0.5);
-		  Ausschnitt(s, xm, ym);
+		  dx = s * ((x2+x1)/2/Convert.ToDouble(pictureBox1.Width) -0.5);
+		  dy = s * ((y2+y1)/2/-Convert.ToDouble(pictureBox1.Height) + 0.5);
+		  Ausschnitt(s, dx, dy);
 		  }
 		/* rechte Maustaste/ Mauszug nach rechts*/
 		if(e.Button == MouseButtons.Right) 
