@@ -1590,8 +1590,7 @@ namespace mandel
     			{	
     			Color colWhite = System.Drawing.Color.FromArgb(255,255,255);
 			    bitmap1.SetPixel(i,(int)(ysize *0.33),colWhite);
-			    Color colWhite2 = System.Drawing.Color.FromArgb(255,255,255);
-			    bitmap1.SetPixel(i,(int)(ysize *0.66),colWhite2);
+			    bitmap1.SetPixel(i,(int)(ysize *0.66),colWhite);
 				}
 		/*Bestehende Punkte anzeigen*/
 		float p;
@@ -1620,66 +1619,42 @@ namespace mandel
 				    bitmap1.SetPixel(i,c,colWhite);
 					}
     		/*Farben markieren */
-    			Color col1 = System.Drawing.Color.FromArgb(0,255,00);    	
-		    	bitmap1.SetPixel((int)(i-2),(int)(ysize*0.1)+0,col1);	
-		    			Color col2 = System.Drawing.Color.FromArgb(0,255,00);    	
-				    	bitmap1.SetPixel((int)(i-1),(int)(ysize*0.1)+0,col2);
-				    			Color col3 = System.Drawing.Color.FromArgb(0,255,00);    	
-						    	bitmap1.SetPixel((int)(i),(int)(ysize*0.1)+0,col3);
-						    			Color col4 = System.Drawing.Color.FromArgb(0,255,00);    	
-								    	bitmap1.SetPixel((int)(i+1),(int)(ysize*0.1)+0,col4);
-								    			Color col5 = System.Drawing.Color.FromArgb(0,255,00);    	
-										    	bitmap1.SetPixel((int)(i+2),(int)(ysize*0.1)+0,col5);
-										    			Color col6 = System.Drawing.Color.FromArgb(0,255,00);    	
-												    	bitmap1.SetPixel((int)(i-1),(int)(ysize*0.1)+1,col6);	
-										    			Color col7 = System.Drawing.Color.FromArgb(0,255,00);    	
-												    	bitmap1.SetPixel((int)(i),(int)(ysize*0.1)+1,col7);
+    			Color colGreen = System.Drawing.Color.FromArgb(0,255,00);
+    			bitmap1.SetPixel(i-2,(int)(ysize*0.1)+0,colGreen);
+    			bitmap1.SetPixel(i-1,(int)(ysize*0.1)+0,colGreen);
+    			bitmap1.SetPixel(i,(int)(ysize*0.1)+0,colGreen);
+    			bitmap1.SetPixel(i+1,(int)(ysize*0.1)+0,colGreen);
+    			bitmap1.SetPixel(i+2,(int)(ysize*0.1)+0,colGreen);
+    			bitmap1.SetPixel(i-1,(int)(ysize*0.1)+1,colGreen);
+    			bitmap1.SetPixel(i,(int)(ysize*0.1)+1,colGreen);
 
-			    			Color col8 = System.Drawing.Color.FromArgb(0,255,00);    	
-					    	bitmap1.SetPixel(i+1,(int)(ysize*0.1)+1,col8);
-						    			Color col9 = System.Drawing.Color.FromArgb(0,255,00);    	
-								    	bitmap1.SetPixel(i-1,(int)(ysize*0.1)+2,col9);
-								    			Color col10 = System.Drawing.Color.FromArgb(0,255,00);    	
-										    	bitmap1.SetPixel(i,(int)(ysize*0.1)+2,col10);
-										    			Color col11 = System.Drawing.Color.FromArgb(0,255,00);    	
-												    	bitmap1.SetPixel(i+1,(int)(ysize*0.1)+2,col11);    	
+    			bitmap1.SetPixel(i+1,(int)(ysize*0.1)+1,colGreen);
+    			bitmap1.SetPixel(i-1,(int)(ysize*0.1)+2,colGreen);
+    			bitmap1.SetPixel(i,(int)(ysize*0.1)+2,colGreen);
+    			bitmap1.SetPixel(i+1,(int)(ysize*0.1)+2,colGreen);
 							    			
-							    			Color col12 = System.Drawing.Color.FromArgb(0,255,00);    	
-		    								bitmap1.SetPixel(i,(int)(ysize*0.1)+3,col12);
-							    			Color col13 = System.Drawing.Color.FromArgb(0,255,00);    	
-		    								bitmap1.SetPixel(i,(int)(ysize*0.1)+4,col13);
+    			bitmap1.SetPixel(i,(int)(ysize*0.1)+3,colGreen);
+    			bitmap1.SetPixel(i,(int)(ysize*0.1)+4,colGreen);
 		    			/*Farben markieren unten */
     			i = (short)((short)p + xsize/(aCol.Length-1)/2);
     			if (i < xsize-4)
     			{
-    			Color col21 = System.Drawing.Color.FromArgb(255,0,0);    	
-		    	bitmap1.SetPixel((int)(i-2),(int)(ysize*0.8)+0,col21);	
-		    			Color col22 = System.Drawing.Color.FromArgb(255,0,0);    	
-				    	bitmap1.SetPixel((int)(i-1),(int)(ysize*0.8)+0,col22);
-				    			Color col23 = System.Drawing.Color.FromArgb(255,0,0);    	
-						    	bitmap1.SetPixel((int)(i),(int)(ysize*0.8)+0,col23);
-						    			Color col24 = System.Drawing.Color.FromArgb(255,0,0);    	
-								    	bitmap1.SetPixel((int)(i+1),(int)(ysize*0.8)+0,col24);
-								    			Color col25 = System.Drawing.Color.FromArgb(255,0,0);    	
-										    	bitmap1.SetPixel((int)(i+2),(int)(ysize*0.8)+0,col25);
-										    			Color col26 = System.Drawing.Color.FromArgb(255,0,0);    	
-												    	bitmap1.SetPixel((int)(i-1),(int)(ysize*0.8)+1,col26);	
-										    			Color col27 = System.Drawing.Color.FromArgb(255,0,0);    	
-												    	bitmap1.SetPixel((int)(i),(int)(ysize*0.8)+1,col27);
+    			Color colRed = System.Drawing.Color.FromArgb(255,0,0);
+    			bitmap1.SetPixel(i-2,(int)(ysize*0.8)+0,colRed);
+    			bitmap1.SetPixel(i-1,(int)(ysize*0.8)+0,colRed);
+    			bitmap1.SetPixel(i,(int)(ysize*0.8)+0,colRed);
+    			bitmap1.SetPixel(i+1,(int)(ysize*0.8)+0,colRed);
+    			bitmap1.SetPixel(i+2,(int)(ysize*0.8)+0,colRed);
+    			bitmap1.SetPixel(i-1,(int)(ysize*0.8)+1,colRed);
+    			bitmap1.SetPixel(i,(int)(ysize*0.8)+1,colRed);
 
-			    			Color col28 = System.Drawing.Color.FromArgb(255,0,0);    	
-					    	bitmap1.SetPixel(i+1,(int)(ysize*0.8)+1,col28);
-						    			Color col29 = System.Drawing.Color.FromArgb(255,0,0);    	
-								    	bitmap1.SetPixel(i-1,(int)(ysize*0.8)+2,col29);
-								    			Color col210 = System.Drawing.Color.FromArgb(255,0,0);    	
-										    	bitmap1.SetPixel(i,(int)(ysize*0.8)+2,col210);
-										    			Color col211 = System.Drawing.Color.FromArgb(255,0,0);    	
-												    	bitmap1.SetPixel(i+1,(int)(ysize*0.8)+2,col211);    	
+    			bitmap1.SetPixel(i+1,(int)(ysize*0.8)+1,colRed);
+    			bitmap1.SetPixel(i-1,(int)(ysize*0.8)+2,colRed);
+    			bitmap1.SetPixel(i,(int)(ysize*0.8)+2,colRed);
+    			bitmap1.SetPixel(i+1,(int)(ysize*0.8)+2,colRed);
 							    			
-							    			Color col212 = System.Drawing.Color.FromArgb(255,0,0);    	
-		    								bitmap1.SetPixel(i,(int)(ysize*0.8)+3,col212);
-							    			Color col213 = System.Drawing.Color.FromArgb(255,0,0);    	
-		    								bitmap1.SetPixel(i,(int)(ysize*0.8)+4,col213);
+    			bitmap1.SetPixel(i,(int)(ysize*0.8)+3,colRed);
+    			bitmap1.SetPixel(i,(int)(ysize*0.8)+4,colRed);
     			}
 		}
 		pictureBoxColors.Image = bitmap1;
