@@ -8,7 +8,7 @@ using mandel;
 
 namespace MandelTests
 {
-	/* J9 Vorlage der Texteinblendung, J14 Hilfe, J15 Info */
+	/* Vorlage der Texteinblendung, Hilfe, Info */
 	[TestFixture]
 	public class DialogTests
 	{
@@ -20,7 +20,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J9_VorlageBearbeitenSpeichertUndBlendetEin_AbbrechenLaesstAlles()
+		public void VorlageBearbeitenSpeichertUndBlendetEin_AbbrechenLaesstAlles()
 		{
 			Form1 form = Hilfen.NeuesFenster();
 			string vorher = File.ReadAllText(form.SignaturDatei);
@@ -53,7 +53,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J14_HilfefensterZeigtDenTextUndOeffnetNachDemSchliessenWieder()
+		public void HilfefensterZeigtDenTextUndOeffnetNachDemSchliessenWieder()
 		{
 			Form1 form = Hilfen.NeuesFenster();
 			try
@@ -85,7 +85,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J15_InfoZeigtNameVersionUndLizenz()
+		public void InfoZeigtNameVersionUndLizenz()
 		{
 			Form1 form = Hilfen.NeuesFenster();
 			try

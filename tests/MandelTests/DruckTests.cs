@@ -10,7 +10,7 @@ using mandel;
 
 namespace MandelTests
 {
-	/* J13 Drucken aus dem Hauptfenster und J18 MyPrintClass fuer Aufrufer */
+	/* Drucken aus dem Hauptfenster und MyPrintClass fuer Aufrufer */
 	[TestFixture]
 	public class DruckTests
 	{
@@ -49,7 +49,7 @@ namespace MandelTests
 		static bool Dunkel(Color c) { return c.A > 0 && c.R < 100 && c.G < 100 && c.B < 100; }
 
 		[Test]
-		public void J18_TextzeilenUndBildGehenUeberMehrereSeiten()
+		public void TextzeilenUndBildGehenUeberMehrereSeiten()
 		{
 			MyPrintClass doc = new MyPrintClass();
 			doc.SetMarginsIn_mm(new Margins(10, 10, 10, 15));
@@ -122,7 +122,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J13_DasBildFuelltDieSeiteInnerhalbDerRaender()
+		public void DasBildFuelltDieSeiteInnerhalbDerRaender()
 		{
 			Form1 form = Hilfen.NeuesFenster();
 			try

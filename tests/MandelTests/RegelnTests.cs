@@ -7,7 +7,7 @@ using mandel;
 
 namespace MandelTests
 {
-	/* die Regeln, auf denen die Jobs ruhen */
+	/* die Regeln, auf denen die Funktionen des Programms ruhen */
 	[TestFixture]
 	public class RegelnTests
 	{

@@ -7,12 +7,12 @@ using mandel;
 
 namespace MandelTests
 {
-	/* J1 Start und J2 Berechnen */
+	/* Start und Berechnen */
 	[TestFixture]
 	public class StartTests
 	{
 		[Test]
-		public void J1_ErsterStartLegtSignaturAnUndZeigtDasErsteBild()
+		public void ErsterStartLegtSignaturAnUndZeigtDasErsteBild()
 		{
 			Form1 erstes = Hilfen.NeuesFenster();
 			string signatur = erstes.SignaturDatei;
@@ -43,7 +43,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J2_GeaenderteFelderUndBerechnenGebenDieNeueAnsicht()
+		public void GeaenderteFelderUndBerechnenGebenDieNeueAnsicht()
 		{
 			Form1 form = Hilfen.NeuesFenster();
 			try

@@ -8,9 +8,9 @@ using mandel;
 
 namespace MandelTests
 {
-	/* J3 bis J12: je ein kurzer Test durch das Hauptfenster */
+	/* Julia, Zoom, Maus, Farbleiste, Regler, Paletten, Einblendung, Schnitt, Dateien und Export: je ein kurzer Test durch das Hauptfenster */
 	[TestFixture]
-	public class JobTests
+	public class HauptfensterTests
 	{
 		Form1 form;
 
@@ -30,7 +30,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J3_JuliaMitKonstanteNullIstDieEinheitsscheibe_MPuebernimmtDieMitte()
+		public void JuliaMitKonstanteNullIstDieEinheitsscheibe_MPuebernimmtDieMitte()
 		{
 			F<TextBox>("XM").Text = "0,3";
 			F<TextBox>("YM").Text = "-0,2";
@@ -54,7 +54,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J4_ZoomUndVerschiebenAendernMitteUndMassstab()
+		public void ZoomUndVerschiebenAendernMitteUndMassstab()
 		{
 			F<ToolStripButton>("ZoomIn1").PerformClick();
 			Assert.AreEqual("150", F<TextBox>("SCALE").Text);
@@ -75,7 +75,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J5_MausKlickZiehenUndVerschieben()
+		public void MausKlickZiehenUndVerschieben()
 		{
 			PictureBox pb = F<PictureBox>("pictureBox1");
 			int b = pb.Width, h = pb.Height;
@@ -127,7 +127,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J6_FarbleisteFuegtEinUndLoeschtStops()
+		public void FarbleisteFuegtEinUndLoeschtStops()
 		{
 			PictureBox leiste = F<PictureBox>("pictureBoxColors");
 			Hilfen.Rufe(leiste, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 100, 5, 0));
@@ -146,7 +146,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J7_ReglerFaerbenNeuOhneNeuZuRechnen_ZuruecksetzenStelltZurueck()
+		public void ReglerFaerbenNeuOhneNeuZuRechnen_ZuruecksetzenStelltZurueck()
 		{
 			int[,] werte = form.aBild;
 			long vorher = DialogTests.Pixel(form.Bild);
@@ -170,7 +170,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J8_PalettenbibliothekSpeichertLaedtUndLoescht()
+		public void PalettenbibliothekSpeichertLaedtUndLoescht()
 		{
 			string datei = Path.Combine(form.CommonApplicationData, "Meine_Palette_v2.mzpal");
 			ComboBox liste = F<ComboBox>("ComboPaletten");
@@ -197,7 +197,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J9_EinblendungPositionEffektUndSchrift()
+		public void EinblendungPositionEffektUndSchrift()
 		{
 			ToolStripComboBox position = F<ToolStripComboBox>("toolStripComboSchriftPos"), effekt = F<ToolStripComboBox>("toolStripComboEffekt");
 			form.FoTemplate = "XXXXXX [PROG]";
@@ -250,7 +250,7 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J10_SchnittZeichnetDasProfilUndNimmtEsWieder()
+		public void SchnittZeichnetDasProfilUndNimmtEsWieder()
 		{
 			long ohne = DialogTests.Pixel(form.Bild);
 			ToolStripButton schnitt = F<ToolStripButton>("SchnittMPx");
@@ -264,9 +264,9 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J11_DateiSpeichernLadenNeuUndTitel()
+		public void DateiSpeichernLadenNeuUndTitel()
 		{
-			string datei = Path.Combine(Path.GetTempPath(), "j11_test.frakt");
+			string datei = Path.Combine(Path.GetTempPath(), "dokument_test.frakt");
 			F<TextBox>("XM").Text = "-0,75";
 			F<TextBox>("SCALE").Text = "250";
 			F<NumericUpDown>("LOOPS").Value = 120;
@@ -317,9 +317,9 @@ namespace MandelTests
 		}
 
 		[Test]
-		public void J12_ExportSpeichertPngJpgUndBmp()
+		public void ExportSpeichertPngJpgUndBmp()
 		{
-			string ordner = Path.Combine(Path.GetTempPath(), "j12_export");
+			string ordner = Path.Combine(Path.GetTempPath(), "export_test");
 			Directory.CreateDirectory(ordner);
 			try
 			{
