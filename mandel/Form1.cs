@@ -462,7 +462,6 @@ namespace mandel
         steps = ColorStufen.Value;
         if (steps < 1) {steps = 1;}
         /* Hilfs Farbpaletten-Array erstellen */
-        if(acmap!= null) {acmap = null;}
         // aCol ends with a copy of its first colour, so the aCol.Length-1 segments form a closed
         // loop. Each segment gets `steps` blended entries. Example: 8 entries and 25 steps give
         // 7*25 = 175 colours.
