@@ -1862,7 +1862,8 @@ namespace mandel
 			 FarbPaletteZeichnen();
 			 /*Neu-berechnen*/
 			 mandelbrotToolStripMenuItem_Click(sender, e);
-			 // Set after the controls and the calculation because their change events mark the document as changed.
+			 // Set after the controls and the calculation because their change events mark the
+			 // document as changed.
 			 geaendert = false;
 			 UpdateTitel();
 			 }
