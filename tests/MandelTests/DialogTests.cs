@@ -35,7 +35,7 @@ namespace MandelTests
 				StringAssert.Contains("[JREC]", hilfe);
 				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", File.ReadAllText(form.SignaturDatei));
 				Assert.AreEqual("XXXXXX " + form.Programmname + " [BR]100", Hilfen.Rufe(form, "GetBeschriftungText", 1));
-				Assert.AreNotEqual(Pixel(ohne), Pixel(form.Bild), "die neue Einblendung steht im Bild");
+				Assert.AreNotEqual(Hilfen.Pixel(ohne), Hilfen.Pixel(form.Bild), "die neue Einblendung steht im Bild");
 
 				Bitmap mit = new Bitmap(form.Bild);
 				Hilfen.Antworte(f => { ((TextEditDialog)f).EditText = "anders"; f.DialogResult = DialogResult.Cancel; });
@@ -43,7 +43,7 @@ namespace MandelTests
 
 				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", File.ReadAllText(form.SignaturDatei));
 				Assert.AreEqual("XXXXXX [PROG]" + Environment.NewLine + "[MSTB]", form.FoTemplate);
-				Assert.AreEqual(Pixel(mit), Pixel(form.Bild));
+				Assert.AreEqual(Hilfen.Pixel(mit), Hilfen.Pixel(form.Bild));
 			}
 			finally
 			{
@@ -102,16 +102,6 @@ namespace MandelTests
 			{
 				Hilfen.Schliessen(form);
 			}
-		}
-
-		/* Pruefsumme der Pixel eines Bildes */
-		public static long Pixel(Bitmap b)
-		{
-			long summe = 0;
-			for (int x = 0; x < b.Width; x += 1)
-				for (int y = 0; y < b.Height; y += 1)
-					summe = summe * 31 + b.GetPixel(x, y).ToArgb();
-			return summe;
 		}
 	}
 }

@@ -149,12 +149,12 @@ namespace MandelTests
 		public void ReglerFaerbenNeuOhneNeuZuRechnen_ZuruecksetzenStelltZurueck()
 		{
 			int[,] werte = form.aBild;
-			long vorher = DialogTests.Pixel(form.Bild);
+			long vorher = Hilfen.Pixel(form.Bild);
 			TrackBar verschieben = F<TrackBar>("ColorShift"), wiederholen = F<TrackBar>("ColorLoop"), gamma = F<TrackBar>("ColorGamma");
 			verschieben.Value = 30;
 			Hilfen.Rufe(verschieben, "OnScroll", EventArgs.Empty);
 			Assert.AreSame(werte, form.aBild);
-			Assert.AreNotEqual(vorher, DialogTests.Pixel(form.Bild));
+			Assert.AreNotEqual(vorher, Hilfen.Pixel(form.Bild));
 			wiederholen.Value = 25;
 			Hilfen.Rufe(wiederholen, "OnScroll", EventArgs.Empty);
 			Assert.AreEqual("2,5", F<Label>("DispColLoops").Text);
@@ -166,7 +166,7 @@ namespace MandelTests
 			Assert.AreEqual(100, gamma.Value);
 			Assert.AreEqual("1", F<Label>("DispColLoops").Text);
 			Assert.AreSame(werte, form.aBild);
-			Assert.AreEqual(vorher, DialogTests.Pixel(form.Bild));
+			Assert.AreEqual(vorher, Hilfen.Pixel(form.Bild));
 		}
 
 		[Test]
@@ -201,11 +201,11 @@ namespace MandelTests
 		{
 			ToolStripComboBox position = F<ToolStripComboBox>("toolStripComboSchriftPos"), effekt = F<ToolStripComboBox>("toolStripComboEffekt");
 			form.FoTemplate = "XXXXXX [PROG]";
-			long ohne = DialogTests.Pixel(form.Bild);
+			long ohne = Hilfen.Pixel(form.Bild);
 			position.SelectedIndex = 2;
-			Assert.AreNotEqual(ohne, DialogTests.Pixel(form.Bild));
+			Assert.AreNotEqual(ohne, Hilfen.Pixel(form.Bild));
 			position.SelectedIndex = 0;
-			Assert.AreEqual(ohne, DialogTests.Pixel(form.Bild), "Keine blendet nichts ein");
+			Assert.AreEqual(ohne, Hilfen.Pixel(form.Bild), "Keine blendet nichts ein");
 
 			// Effekt 3: alles ausserhalb der Buchstaben in der Schriftfarbe (weiss)
 			position.SelectedIndex = 1;
@@ -252,7 +252,7 @@ namespace MandelTests
 		[Test]
 		public void SchnittZeichnetDasProfilUndNimmtEsWieder()
 		{
-			long ohne = DialogTests.Pixel(form.Bild);
+			long ohne = Hilfen.Pixel(form.Bild);
 			ToolStripButton schnitt = F<ToolStripButton>("SchnittMPx");
 			schnitt.PerformClick();
 			Assert.IsTrue(schnitt.Checked);
@@ -260,7 +260,7 @@ namespace MandelTests
 			Assert.AreEqual(form.FoVGCol.ToArgb(), form.Bild.GetPixel(40, 148).ToArgb(), "ein Balken des Profils");
 			schnitt.PerformClick();
 			Assert.IsFalse(schnitt.Checked);
-			Assert.AreEqual(ohne, DialogTests.Pixel(form.Bild));
+			Assert.AreEqual(ohne, Hilfen.Pixel(form.Bild));
 		}
 
 		[Test]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using mandel;
@@ -76,6 +77,16 @@ namespace MandelTests
 			List<Control> liste = new List<Control>();
 			foreach (Control k in c.Controls) { liste.Add(k); liste.AddRange(Controls(k)); }
 			return liste;
+		}
+
+		/* Pruefsumme der Pixel eines Bildes */
+		public static long Pixel(Bitmap b)
+		{
+			long summe = 0;
+			for (int x = 0; x < b.Width; x++)
+				for (int y = 0; y < b.Height; y++)
+					summe = summe * 31 + b.GetPixel(x, y).ToArgb();
+			return summe;
 		}
 	}
 }

@@ -83,7 +83,7 @@ namespace MandelTests
 			}
 		}
 
-		public static bool HatHellenPunkt(Bitmap bild, Rectangle r)
+		static bool HatHellenPunkt(Bitmap bild, Rectangle r)
 		{
 			for (int x = r.Left; x < r.Right; x++)
 				for (int y = r.Top; y < r.Bottom; y++)
